@@ -10,8 +10,8 @@ namespace ZendaVik {
 	/// </summary>
 	public class Document
 	{
-		private XmlDocument doc;
-		private XmlNode nextNode;
+		protected XmlDocument doc;
+		protected XmlNode nextNode;
 		private XmlNodeList nodes;
 		private int nodecount;
 		private string arg;

@@ -20,11 +20,9 @@ using ZendaVik.Utils;
 using ZendaVik.Utils.PreviewEnabledFileDialog;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.ProductManagement;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.SizePosition;
-using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.UIAlignment;
 using System.Windows.Forms.VisualStyles;
 using System.Reflection.Emit;
 using System.Windows.Forms.Design.Behavior;
-using System.Windows.Forms.Internal;
 using System.Security.Permissions;
 
 #endregion
@@ -242,7 +240,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
             nPanelwidth = nWidth * 23 / 684;
             nPanelHeight = pnlChoiceContainer.Height * 274 / 471;
-            this.lblSOLVANEXLink.Location = new Point(nPanelwidth, nPanelHeight);
+            this.lblDOPLink.Location = new Point(nPanelwidth, nPanelHeight);
 
 
             nPanelwidth = nWidth * 218 / 684;
