@@ -133,7 +133,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     continue;
                 if (File.Exists(Path.Combine(dpfDir, file)))
                 {
-                    if (file.Contains(@"\"))
+                    if (file.Contains(Path.DirectorySeparatorChar.ToString()))
                     {
                         // Subfolder structure from the listed name is rebuilt under the
                         // destination before the file is copied into it.
