@@ -539,10 +539,10 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
 
         private void PreviewEnabledOpenFileDialog_EventFileNameChanged(IWin32Window sender, string filePath)
         {
-            // The folder part of filePath, up to and including its last backslash, is combined
+            // The folder part of filePath, up to and including its last separator, is combined
             // with the first item selected in the list view. For "C:\Pics\cat.jpg" the folder is
             // "C:\Pics\", and a selected item "cat" gives "C:\Pics\cat".
-            sPath = GetSelectedFile(filePath.Substring(0,filePath.LastIndexOf("\\")+1));
+            sPath = GetSelectedFile(filePath.Substring(0,filePath.LastIndexOf(Path.DirectorySeparatorChar)+1));
             // GetSelectedFile strips a displayed extension, so the suffix from the last '.'
             // anywhere in filePath is appended again. "C:\Pics\cat" + ".jpg" rebuilds the
             // 15-character path. A path with no '.' at all takes the else branch and is never

@@ -566,9 +566,7 @@ namespace DevComponents.DotNetBar
         public void SelectColor(Color color)
         {
             SelectedColor = color;
-            CommandParameter = color;
             if (SelectedColorChanged != null) SelectedColorChanged(this, EventArgs.Empty);
-            if (Command != null) Command.Execute(this);
         }
 
         public override void RaiseClick()
@@ -1021,10 +1019,14 @@ namespace DevComponents.DotNetBar
         public Image HoverImage { get { return hoverImage; } set { hoverImage = value; } }
         protected override void OnMouseEnter(EventArgs e) { base.OnMouseEnter(e); if (hoverImage != null) base.Image = hoverImage; }
         protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); base.Image = image; }
+        /// <summary>Given to the form after the click handlers have run, as Windows does.</summary>
+        public new DialogResult DialogResult { get; set; }
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
             if (Command != null) Command.Execute(this);
+            Form form = FindForm();
+            if (form != null && form.Visible && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
         }
     }
 

@@ -107,20 +107,33 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             }
         }
 
+        /// <summary>
+        /// A window-style button applies the eStyle named by its CommandParameter and keeps it for
+        /// this version, so that Common.ChangeWindowStyle applies it to the forms opened later.
+        /// </summary>
         private void appCommandTheme_Executed(object sender, EventArgs e)
         {
+            string style = (sender as ICommandSource).CommandParameter.ToString();
+            styleManager1.ManagerStyle = (eStyle)Enum.Parse(typeof(eStyle), style);
+            Registry.CurrentUser.CreateSubKey(Common.RegistryPath + "\\" + this.Version).SetValue(PIPConstants.InterfaceConstants.Theme, style);
         }
 
+        // Hovering a colour of the custom scheme picker previews it as the tint.
         private void customSchemeButton_ColorPreview(object sender, DevComponents.DotNetBar.ColorPreviewEventArgs e)
         {
+            styleManager1.ManagerColorTint = e.Color;
         }
 
+        // Closing the picker without a choice puts back the tint chosen before.
         private void customSchemeButton_ExpandChange(object sender, EventArgs e)
         {
+            if (!customSchemeButton.Expanded)
+                styleManager1.ManagerColorTint = customSchemeButton.SelectedColor;
         }
 
         private void customSchemeButton_SelectedColorChanged(object sender, EventArgs e)
         {
+            styleManager1.ManagerColorTint = customSchemeButton.SelectedColor;
         }
         private void ChangeWindowStyles()
         {

@@ -67,9 +67,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 			if (PIPOperations.ReadAndCheckFileExistance(text))
 			{
 				BaseItem baseItem = this.pnlRecent.Items["btnRI" + buttonNumber];
-				baseItem.Text = Path.GetFileNameWithoutExtension(text);
+				baseItem.Visible = true;
+				baseItem.Text = "      " + Path.GetFileNameWithoutExtension(text);
 				baseItem.Tooltip = text;
-				baseItem.CommandParameter = "      " + baseItem.Tooltip;
+				baseItem.CommandParameter = baseItem.Tooltip;
 			}
 		}
 	}

@@ -49,9 +49,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 			if (dialogResult == System.Windows.Forms.DialogResult.OK)
 			{
 				Functions.SetBrowserSettings(ref dialog, "Image Browse Folder");
-				// context.ToString() supplies the template type after its first space, and the
-				// current value supplies the target file name without extension.
-				string imageFile = Functions.SaveImage(dialog.FileName, context.ToString(), value.ToString());
+				// The grid entry's type and then its property label, as .NET's context.ToString()
+				// gives them, supply the template type after the first space, and the current value
+				// supplies the target file name without extension.
+				string imageFile = Functions.SaveImage(dialog.FileName, context.GetType() + " " + context.PropertyDescriptor.DisplayName, value.ToString());
 
 				dialog.Dispose();
 				dialog = null;
