@@ -117,6 +117,11 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog.BaseDialog
             fileNameBox = new TextBox();
             fileNameBox.Bounds = new Rectangle(8, form.ClientSize.Height - 76, 500, 22);
             fileNameBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            fileNameBox.KeyPress += delegate (object sender, KeyPressEventArgs e)
+            {
+                // Return on a folder typed into the name box enters it.
+                if (e.KeyChar == '\r' && Directory.Exists(fileNameBox.Text)) { e.Handled = true; EnterFolder(fileNameBox.Text); }
+            };
             filterBox = new ComboBox();
             filterBox.DropDownStyle = ComboBoxStyle.DropDownList;
             filterBox.Bounds = new Rectangle(8, form.ClientSize.Height - 46, 330, 22);
@@ -136,7 +141,6 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog.BaseDialog
             cancelButton.DialogResult = DialogResult.Cancel;
             cancelButton.Bounds = new Rectangle(430, form.ClientSize.Height - 46, 78, 26);
             cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            form.AcceptButton = okButton;
             form.CancelButton = cancelButton;
 
             Location = new Point(516, 8);
@@ -184,13 +188,19 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog.BaseDialog
             string path = (string)fileList.SelectedItems[0].Tag;
             if (Directory.Exists(path))
             {
-                ShowFolder(path);
-                if (EventFolderNameChanged != null) EventFolderNameChanged(this, path);
+                EnterFolder(path);
             }
             else if (okButton.Enabled)
             {
                 dialog.DialogResult = DialogResult.OK;
             }
+        }
+
+        private void EnterFolder(string path)
+        {
+            ShowFolder(Path.GetFullPath(path));
+            fileNameBox.Text = string.Empty;
+            if (EventFolderNameChanged != null) EventFolderNameChanged(this, folder);
         }
 
         private class Filter
