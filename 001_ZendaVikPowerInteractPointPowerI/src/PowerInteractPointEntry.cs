@@ -41,7 +41,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface
 
         public void OpenHelpSite()
         {
-            Process.Start("http://blog.vendor.example/livehelp/index.php");
+            Process.Start("xdg-open", "http://blog.vendor.example/livehelp/index.php");
         }
 
         /// <summary>

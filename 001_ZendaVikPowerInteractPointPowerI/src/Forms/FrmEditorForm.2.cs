@@ -334,19 +334,19 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     about = null;
                     break;
                 case "Activate Product":
-                    Process.Start("https://store.vendor.example/jsp/buynow.jsp?contractId=CONTRACT_ID");
+                    Process.Start("xdg-open", "https://store.vendor.example/jsp/buynow.jsp?contractId=CONTRACT_ID");
                     break;
                 case "Online Help":
-                    Process.Start("http://blog.vendor.example/livehelp/index.php");
+                    Process.Start("xdg-open", "http://blog.vendor.example/livehelp/index.php");
                     break;
                 case "Tutorial":
-                    Process.Start("http://www.vendor.example/tutorials");
+                    Process.Start("xdg-open", "http://www.vendor.example/tutorials");
                     break;
                 case "OverView":
-                    Process.Start("http://www.vendor.example/powerpoint/interactive-flash-tool.html");
+                    Process.Start("xdg-open", "http://www.vendor.example/powerpoint/interactive-flash-tool.html");
                     break;
                 case "TechAssist":
-                    Process.Start("http://www.vendor.example/powerpoint/technical_support.html");
+                    Process.Start("xdg-open", "http://www.vendor.example/powerpoint/technical_support.html");
                     break;
             }
         }
@@ -448,7 +448,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 if (res == System.Windows.Forms.DialogResult.Yes)
                 {
                     // Opening the folder path shows the published file in Explorer.
-                    Process.Start(Path.GetDirectoryName(this.m_sPublish));
+                    Process.Start("xdg-open", "\"" + Path.GetDirectoryName(this.m_sPublish) + "\"");
                 }
                 // After a standalone publish the editor movie is reloaded and editing is
                 // re-enabled.
@@ -467,7 +467,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                                                 MessageBoxIcon.Asterisk);
                 if (res == System.Windows.Forms.DialogResult.Yes)
                 {
-                    Process.Start(Path.GetDirectoryName(this.m_sPublish));
+                    Process.Start("xdg-open", "\"" + Path.GetDirectoryName(this.m_sPublish) + "\"");
                 }
                 // When started from m_bIsFromPowerPoint, a finished publish ends the editor with
                 // OK.

@@ -134,16 +134,16 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 				}
 				break;
 			case "OverView":
-				Process.Start("http://www.vendor.example/powerpoint/interactive-flash-tool.html");
+				Process.Start("xdg-open", "http://www.vendor.example/powerpoint/interactive-flash-tool.html");
 				return;
 			case "Tutorial":
-				Process.Start("http://www.vendor.example/tutorials");
+				Process.Start("xdg-open", "http://www.vendor.example/tutorials");
 				return;
 			case "OnlineHelp":
-				Process.Start("http://blog.vendor.example/livehelp/index.php");
+				Process.Start("xdg-open", "http://blog.vendor.example/livehelp/index.php");
 				return;
 			case "TechAssist":
-				Process.Start("http://www.vendor.example/powerpoint/technical_support.html");
+				Process.Start("xdg-open", "http://www.vendor.example/powerpoint/technical_support.html");
 				return;
 			case "Exit":
 				base.DialogResult = DialogResult.Cancel;

@@ -761,7 +761,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
         private void lblDOPLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("http://www.product-vendor.example");
+            Process.Start("xdg-open", "http://www.product-vendor.example");
         }
 
         #endregion
