@@ -209,6 +209,48 @@ namespace PowerInteractPoint.Tests
             Replies.Clear();
         }
 
+        /// <summary>The grid entry reached by the labels, from the top of the grid down.</summary>
+        public static GridItem Item(PropertyGrid grid, params string[] labels)
+        {
+            GridItem item = grid.SelectedGridItem;
+            while (item.Parent != null) item = item.Parent;
+            foreach (string label in labels)
+            {
+                GridItem found = null;
+                foreach (GridItem child in All(item)) if (found == null && child.Label == label) found = child;
+                Assert.True(found != null, "no grid entry " + label);
+                item = found;
+            }
+            return item;
+        }
+
+        private static IEnumerable<GridItem> All(GridItem item)
+        {
+            foreach (GridItem child in item.GridItems)
+            {
+                yield return child;
+                foreach (GridItem grandchild in All(child)) yield return grandchild;
+            }
+        }
+
+        /// <summary>Enters a value in the grid entry, as typing it in the grid does.</summary>
+        public static void Enter(PropertyGrid grid, object value, params string[] labels)
+        {
+            GridItem item = Item(grid, labels);
+            object[] args = { value, null };
+            item.GetType().GetMethod("SetValue", new[] { typeof(object), typeof(string).MakeByRefType() }).Invoke(item, args);
+            Wait(100);
+        }
+
+        /// <summary>Opens the entry's editor, as its button in the grid does.</summary>
+        public static void OpenEditor(PropertyGrid grid, params string[] labels)
+        {
+            GridItem item = Item(grid, labels);
+            object service = Field<object>(grid, "property_grid_view");
+            item.GetType().GetMethod("EditValue").Invoke(item, new[] { service });
+            Wait(100);
+        }
+
         public static string WorkingFolder
         {
             get { return Path.Combine(Work, "windows", "Temp", "PowerInteractPoint"); }

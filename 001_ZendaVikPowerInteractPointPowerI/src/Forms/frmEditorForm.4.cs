@@ -594,6 +594,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
             #endregion
 
+            // The grid's old value is read from the property itself: Mono's grid reports the new
+            // value as the old one.
+            object oOldValue = e.OldValue;
+
             #region getColor
 
             // Only dotted names are checked for a colour editor.
@@ -622,6 +626,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     PropXml.Properties.GridProperty gp = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties[index];
                     //Get the Type of Editor for the current property
                     grid = gp.EditorTypeName;
+                    oOldValue = gp.DefaultValue;
                     if (grid == null) grid = string.Empty;
                 }
                 else
@@ -649,6 +654,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
                     //Get the Type of Editor for the current property
                     grid = si.EditorTypeName;
+                    oOldValue = si.DefaultValue;
                     if (grid == null) grid = string.Empty;
                 }
                 //Need to handle color parsing. Just simplest to do it here I think
@@ -664,7 +670,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             #endregion
 
             // The old value is passed along with the new one when saving.
-            this.optrs.SaveToXml(sPropertyName, oValue, e.OldValue.ToString());
+            this.optrs.SaveToXml(sPropertyName, oValue, oOldValue.ToString());
 
             this.sFlashEditor.Movie = this.sFlashMovieFile;
             bSaved = false;

@@ -93,6 +93,15 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Proper
 
             public override Type PropertyType { get { return Type.GetType(_item.TypeName ?? string.Empty) ?? typeof(string); } }
 
+            /// <summary>
+            /// The type's converter, which also takes as it is a value that the property's editor
+            /// hands back (a Color, a Font, a CustomItemList), as the grid on Windows does.
+            /// </summary>
+            public override TypeConverter Converter
+            {
+                get { return new EditorValueConverter(base.Converter); }
+            }
+
             public override bool CanResetValue(object component) { return false; }
 
             public override object GetValue(object component) { return _bag.GetValue(_item); }
@@ -103,6 +112,43 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Proper
 
             public override bool ShouldSerializeValue(object component) { return false; }
         }
+    }
+
+    internal class EditorValueConverter : TypeConverter
+    {
+        private TypeConverter _inner;
+
+        public EditorValueConverter(TypeConverter inner)
+        {
+            _inner = inner;
+        }
+
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return true; }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            return _inner.CanConvertFrom(context, value.GetType()) ? _inner.ConvertFrom(context, culture, value) : value;
+        }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) { return _inner.CanConvertTo(context, destinationType); }
+
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            return _inner.ConvertTo(context, culture, value, destinationType);
+        }
+
+        public override bool GetPropertiesSupported(ITypeDescriptorContext context) { return _inner.GetPropertiesSupported(context); }
+
+        public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes)
+        {
+            return _inner.GetProperties(context, value, attributes);
+        }
+
+        public override bool GetStandardValuesSupported(ITypeDescriptorContext context) { return _inner.GetStandardValuesSupported(context); }
+
+        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) { return _inner.GetStandardValues(context); }
+
+        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) { return _inner.GetStandardValuesExclusive(context); }
     }
 
     /// <summary>
