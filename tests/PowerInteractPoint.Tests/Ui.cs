@@ -49,6 +49,8 @@ namespace PowerInteractPoint.Tests
             if (Directory.Exists(settings)) Directory.Delete(settings, true);
             Messages.Clear();
             Replies.Clear();
+            Failures.Clear();
+            seen.Clear();
             handlers.Clear();
             if (timer == null)
             {
@@ -82,12 +84,25 @@ namespace PowerInteractPoint.Tests
                     if (h.Key(f))
                     {
                         handlers.Remove(h);
-                        h.Value(f);
+                        try { h.Value(f); }
+                        catch (Exception e) { Failures.Add(e.ToString()); f.Close(); }
                         return;
                     }
                 }
+                // A dialog that nothing answers is closed after a while, so that a test fails
+                // instead of waiting for ever.
+                if (f.Modal)
+                {
+                    if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
+                    else if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(20)) { Failures.Add("unanswered: " + f.Text); seen.Remove(f); f.Close(); }
+                }
             }
         }
+
+        private static readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+
+        /// <summary>What went wrong while answering dialogs.</summary>
+        public static readonly List<string> Failures = new List<string>();
 
         /// <summary>Once a visible form of type T matches, act on it (once).</summary>
         public static void When<T>(Func<T, bool> match, Action<T> act) where T : Form
@@ -207,6 +222,7 @@ namespace PowerInteractPoint.Tests
             Pump(() => !form.Visible);
             form.Dispose();
             Replies.Clear();
+            Assert.Empty(Failures);
         }
 
         /// <summary>The grid entry reached by the labels, from the top of the grid down.</summary>
