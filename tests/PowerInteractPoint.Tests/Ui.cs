@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using ZendaVik.PowerInteractPoint.PowerInteractPointInterface;
 using Xunit;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Properties;
@@ -84,8 +85,12 @@ namespace PowerInteractPoint.Tests
                     if (h.Key(f))
                     {
                         handlers.Remove(h);
-                        try { h.Value(f); }
-                        catch (Exception e) { Failures.Add(e.ToString()); f.Close(); }
+                        // Run after this tick, so that dialogs the handler opens are answered too.
+                        f.BeginInvoke((Action)delegate
+                        {
+                            try { h.Value(f); }
+                            catch (Exception e) { Failures.Add(e.ToString()); f.Close(); }
+                        });
                         return;
                     }
                 }
@@ -182,6 +187,14 @@ namespace PowerInteractPoint.Tests
                 File.Copy(file, copy);
             }
             return Path.Combine(target, name + ".dpf");
+        }
+
+        /// <summary>A copy of a shipped template saved as an interactivity (not a template).</summary>
+        public static string Saved(string category, string name)
+        {
+            string dpf = CopyTemplate(category, name);
+            PIPOperations.SetProperty(dpf, "IsTemplateFile", "false");
+            return dpf;
         }
 
         public static string Template(string category, string name)
