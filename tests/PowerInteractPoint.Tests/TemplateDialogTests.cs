@@ -1,0 +1,81 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Xunit;
+using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms;
+
+namespace PowerInteractPoint.Tests
+{
+    /// <summary>Job 3: a new interactivity from a template.</summary>
+    public class TemplateDialogTests
+    {
+        private readonly frmSelectTemplate dialog;
+        private readonly ItemPanel categories, templates;
+
+        public TemplateDialogTests()
+        {
+            Ui.Reset();
+            dialog = new frmSelectTemplate();
+            dialog.Show();
+            Ui.Wait(200);
+            categories = Ui.Field<ItemPanel>(dialog, "chartCategory");
+            templates = Ui.Field<ItemPanel>(dialog, "templatePanel");
+        }
+
+        private string[] Shown() { return templates.Items.Cast<BaseItem>().Select(i => i.Tooltip).ToArray(); }
+
+        private void Menu(string item) { Ui.Field<ToolStripMenuItem>(dialog, item).PerformClick(); }
+
+        [Fact]
+        public void Categories_ShowTheirTemplates_AndOkTakesTheSelectedOne()
+        {
+            Assert.Equal(new[] { "All Interactivities", "Recent", "Calendars", "Presentations", "My Favourite", "Custom" },
+                categories.Items.Cast<BaseItem>().Select(i => i.Text.Trim()).ToArray());
+            categories.Items["Calendars"].RaiseClick();
+            string calendar = Ui.Template("Calendars", "EventCalendar");
+            Assert.Equal(new[] { calendar }, Shown());
+            Assert.Equal("EventCalendar", Ui.Field<LabelItem>(dialog, "lblTemplateName").Text);
+            Assert.Equal("A month calendar with events, a legend and a list of items.", Ui.Field<RichTextBox>(dialog, "rTBPreview").Text);
+
+            string large = null;
+            Ui.When<frmLargePreview>(f => { large = Ui.Field<AxShockwaveFlashObjects.AxShockwaveFlash>(f, "sFlashLPreview").Movie; f.Close(); });
+            Ui.Field<ButtonX>(dialog, "btnSLPreview").PerformClick();
+            Assert.Equal(calendar.Replace(".dpf", ".swf"), large);
+
+            Ui.Field<ButtonX>(dialog, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(calendar, dialog.m_sSelectedTemplate);
+            Assert.Equal(new[] { calendar }, RecentTemplates.GetItems());
+        }
+
+        [Fact]
+        public void Favourites_AddRemoveAndRemoveAll()
+        {
+            string calendar = Ui.Template("Calendars", "EventCalendar"), slide = Ui.Template("Presentations", "TitleSlide");
+            categories.Items["Calendars"].RaiseClick();
+            Menu("toolBtnAdd2Fav");
+            categories.Items["Presentations"].RaiseClick();
+            Menu("toolBtnAdd2Fav");
+            Assert.Equal(new[] { slide, calendar }, MyFavorite.GetItems());
+
+            categories.Items["myFav"].RaiseClick();
+            Assert.Equal(new[] { slide, calendar }, Shown());
+            Menu("toolBtnRCI");
+            Assert.Equal(new[] { calendar }, Shown());
+            Assert.Equal(new[] { calendar }, MyFavorite.GetItems());
+            Menu("toolBtnRAI");
+            Assert.Empty(Shown());
+            Assert.Empty(MyFavorite.GetItems());
+
+            RecentTemplates.Add(calendar);
+            categories.Items["recentButton"].RaiseClick();
+            Assert.Equal(new[] { calendar }, Shown());
+            Menu("toolBtnRAI");
+            Assert.Empty(RecentTemplates.GetItems());
+
+            Ui.Field<ButtonX>(dialog, "btnCancel").PerformClick();
+            Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
+            Assert.Equal(string.Empty, dialog.m_sSelectedTemplate);
+        }
+    }
+}
