@@ -202,7 +202,7 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        protected virtual Control CreateView() { return new ItemHost(this, eOrientation.Horizontal); }
+        protected virtual Control CreateView() { return new ItemHost(this); }
 
         internal bool HasView { get { return view != null; } }
 
@@ -240,7 +240,7 @@ namespace DevComponents.DotNetBar
     public class ItemHost : Panel
     {
         public readonly BaseItem Item;
-        public ItemHost(BaseItem item, eOrientation orientation) { Item = item; AutoSize = true; }
+        public ItemHost(BaseItem item) { Item = item; AutoSize = true; }
         protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if (Item.SubItems.Count > 0) Item.Arrange(); }
     }
 
@@ -457,7 +457,7 @@ namespace DevComponents.DotNetBar
         public int ItemSpacing { get; set; }
         public Size MinimumSize { get; set; }
         public bool MultiLine { get; set; }
-        protected override Control CreateView() { return new ItemHost(this, LayoutOrientation); }
+        protected override Control CreateView() { return new ItemHost(this); }
         protected internal override void Arrange() { ItemLayout.Arrange(View, SubItems, LayoutOrientation, false, ItemSpacing); }
     }
 
