@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts PowerInteractPoint under Mono: ./start.sh [file.dpf]   (or ./start.sh --host MEMBER)
-# Sets what this machine needs: windir (the program keeps its working folder in
+# Builds the program (when anything changed) and sets what this machine needs: windir (the program keeps its working folder in
 # %windir%/Temp/PowerInteractPoint), the browser stand-in on PATH, the image content types that
 # Windows keeps in HKEY_CLASSES_ROOT, and a display (xvfb-run when none is set).
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -21,7 +21,7 @@ if [ "${1:-}" = "--host" ]; then
     project="$here/examples/PowerPointHost/PowerPointHost.csproj"
     exe="$here/examples/PowerPointHost/bin/Debug/net48/PowerPointHost.exe"
 fi
-[ -f "$exe" ] || dotnet build "$project" -v q >&2 || exit 1
+dotnet build "$project" -v q -nologo >&2 || exit 1
 if [ -z "$DISPLAY" ]; then
     exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe" "$@"
 fi
