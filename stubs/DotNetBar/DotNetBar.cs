@@ -399,18 +399,26 @@ namespace DevComponents.DotNetBar
         protected virtual void ShowSubItemsMenu()
         {
             ContextMenuStrip menu = new ContextMenuStrip();
-            foreach (BaseItem item in SubItems)
+            AddEntries(menu.Items, this);
+            menu.Show(View, new Point(0, View.Height));
+        }
+
+        /// <summary>A menu entry for each visible sub item; the items of an enabled container are
+        /// entries of their own, labels are shown disabled.</summary>
+        protected static void AddEntries(ToolStripItemCollection entries, BaseItem container)
+        {
+            foreach (BaseItem item in container.SubItems)
             {
                 if (!item.Visible) continue;
+                if (item is ItemContainer) { if (item.Enabled) AddEntries(entries, item); continue; }
                 BaseItem target = item;
                 ToolStripMenuItem entry = new ToolStripMenuItem(item.PlainText);
-                entry.Enabled = item.Enabled;
+                entry.Enabled = item.Enabled && !(item is LabelItem);
                 ButtonItem b = item as ButtonItem;
                 if (b != null) entry.Checked = b.Checked;
                 entry.Click += delegate { target.RaiseClick(); };
-                menu.Items.Add(entry);
+                entries.Add(entry);
             }
-            menu.Show(View, new Point(0, View.Height));
         }
     }
 
@@ -523,20 +531,6 @@ namespace DevComponents.DotNetBar
             AddEntries(menu.Items, this);
             menu.Closed += delegate { expanded = false; };
             menu.Show(View, new Point(0, View.Height));
-        }
-
-        private static void AddEntries(ToolStripItemCollection entries, BaseItem container)
-        {
-            foreach (BaseItem item in container.SubItems)
-            {
-                if (!item.Visible) continue;
-                if (item is ItemContainer) { if (item.Enabled) AddEntries(entries, item); continue; }
-                BaseItem target = item;
-                ToolStripMenuItem entry = new ToolStripMenuItem(item.PlainText);
-                entry.Enabled = item.Enabled && !(item is LabelItem);
-                entry.Click += delegate { target.RaiseClick(); };
-                entries.Add(entry);
-            }
         }
     }
 

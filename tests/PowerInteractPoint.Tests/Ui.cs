@@ -159,11 +159,6 @@ namespace PowerInteractPoint.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        public static void SetField(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(owner, value);
-        }
-
         /// <summary>Clicks the item held in the form's field.</summary>
         public static void Click(object owner, string item)
         {
