@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -172,7 +173,7 @@ namespace PowerInteractPoint.Tests
         [Fact]
         public void F11_TogglesFullScreen()
         {
-            frmEditorForm editor = Ui.Editor(null);
+            frmEditorForm editor = Ui.Editor(Ui.CopyTemplate("Calendars", "EventCalendar"));
             MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
             keyUp.Invoke(editor, new object[] { new KeyEventArgs(Keys.F11) });
             Assert.IsType<frmfullScreen>(editor.Owner);
@@ -184,6 +185,12 @@ namespace PowerInteractPoint.Tests
             Assert.False(backdrop.Visible);
             Assert.Equal(FormBorderStyle.Sizable, editor.FormBorderStyle);
             Assert.True(Ui.Field<RibbonControl>(editor, "editorControl").Expanded);
+            // The window is on the screen again, without loading the editor again (which would
+            // empty the working folder).
+            Ui.Wait(300);
+            Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-id " + editor.Handle) { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.Contains("Map State: IsViewable", xwininfo.StandardOutput.ReadToEnd());
+            Assert.True(Directory.Exists(Path.Combine(Ui.WorkingFolder, "EventCalendar")));
             Ui.Close(editor);
         }
 

@@ -98,6 +98,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         this.WindowState = state;
                         this.ControlBox = true;
                         this.editorControl.Expanded = RibbonVisible;
+                        // Under Mono, taking the owner away hides the window; a new handle shows it
+                        // again. Mono raises Load for a new handle, so the handler is kept out of it.
+                        this.Load -= this.frmEditorForm_Load;
+                        this.RecreateHandle();
+                        this.Load += this.frmEditorForm_Load;
                     }
                 }
             }
