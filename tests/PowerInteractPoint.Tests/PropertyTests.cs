@@ -1,11 +1,14 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using System.Windows.Forms.Design;
 using System.Xml;
 using Xunit;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Shared;
+using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEditors;
 
 namespace PowerInteractPoint.Tests
 {
@@ -69,6 +72,36 @@ namespace PowerInteractPoint.Tests
             // Today's record of the record set was added after the template's own one.
             Assert.Equal(new[] { "New Year", "Party" }, Value("Event").Split(';'));
             Assert.Equal("1;" + DateTime.Now.Day, Value("Date"));
+        }
+
+        /// <summary>The grid's drop-down service: shows the editor's control to a user who types the text and presses the key.</summary>
+        private class DropDown : IServiceProvider, IWindowsFormsEditorService
+        {
+            public string Text;
+            public Keys Key;
+            public string[] Shown;
+            public bool Closed;
+            public object GetService(Type type) { return type == typeof(IWindowsFormsEditorService) ? this : null; }
+            public void DropDownControl(Control control)
+            {
+                Shown = ((TextBox)control).Lines;
+                control.Text = Text;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(Key) });
+            }
+            public void CloseDropDown() { Closed = true; }
+            public DialogResult ShowDialog(Form dialog) { return DialogResult.None; }
+        }
+
+        [Fact]
+        public void Region_ShowsEachBackslashNAsALine_CtrlEnterStoresTheLines_EscapeKeepsThem()
+        {
+            DropDown typed = new DropDown { Text = "first" + Environment.NewLine + "second", Key = Keys.Control | Keys.Enter };
+            Assert.Equal("first\\nsecond", new TextRegionEditor().EditValue(null, typed, "Click a day\\nto see its events."));
+            Assert.Equal(new[] { "Click a day", "to see its events." }, typed.Shown);
+            Assert.True(typed.Closed);
+            DropDown cancelled = new DropDown { Text = "other", Key = Keys.Escape };
+            Assert.Equal("first\\nsecond", new TextRegionEditor().EditValue(null, cancelled, "first\\nsecond"));
+            Assert.True(cancelled.Closed);
         }
 
         [Fact]

@@ -50,15 +50,22 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 			ScrollBars = ScrollBars.Vertical;
 		}
 
-		protected override bool ProcessDialogKey(Keys keyData)
+		// Escape reaches the text box itself, as Ctrl+Enter does, so both are handled there.
+		protected override bool IsInputKey(Keys keyData)
 		{
-			if (keyData == Keys.Escape || keyData == (Keys.Control | Keys.Enter))
+			return keyData == Keys.Escape || base.IsInputKey(keyData);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyData == Keys.Escape || e.KeyData == (Keys.Control | Keys.Enter))
 			{
-				DialogResult = keyData == Keys.Escape ? DialogResult.Cancel : DialogResult.OK;
+				DialogResult = e.KeyData == Keys.Escape ? DialogResult.Cancel : DialogResult.OK;
+				e.SuppressKeyPress = true;
 				wfes.CloseDropDown();
-				return true;
+				return;
 			}
-			return base.ProcessDialogKey(keyData);
+			base.OnKeyDown(e);
 		}
 	}
 }

@@ -50,11 +50,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 			this.control.BackColor = System.Drawing.Color.LemonChiffon;
 			this.control.ForeColor = System.Drawing.Color.DarkRed;
 			// The stored text keeps line breaks as the two characters backslash and n. They become
-			// real CRLF breaks for editing and are turned back before returning.
+			// the system's line breaks for editing and are turned back before returning.
 			if (pValue != null)
 			{
 				this.control.Text = (string)pValue;
-				this.control.Text = this.control.Text.Replace("\\n", "\r\n");
+				this.control.Text = this.control.Text.Replace("\\n", Environment.NewLine);
 			}
 			// The drop-down's visibility is mirrored in marker files under
 			// %windir%\Temp\PowerInteractPoint. That folder must already exist, or File.Create
@@ -86,7 +86,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 			}
 			else
 			{
-				return this.control.Text.Replace("\r\n", "\\n");
+				return this.control.Text.Replace(Environment.NewLine, "\\n");
 			}
 		}
 
