@@ -163,7 +163,8 @@ namespace DevComponents.DotNetBar
         /// <summary>Where the item's view lies in its container.</summary>
         public Rectangle Bounds { get { return HasView ? View.Bounds : Rectangle.Empty; } }
 
-        public void Focus() { if (HasView) View.Focus(); }
+        /// <summary>An item takes no keyboard focus of its own: the control that holds it takes it.</summary>
+        public void Focus() { if (HasView && View.Parent != null) View.Parent.Focus(); }
 
         public void InternalMouseDown(MouseEventArgs e) { if (MouseDown != null) MouseDown(this, e); }
 
@@ -360,9 +361,21 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>A button item's view: like an item, it leaves the keyboard focus with its
+        /// container, and a second click in a row raises DoubleClick.</summary>
+        private class ItemButton : Button
+        {
+            public ItemButton() { SetStyle(ControlStyles.Selectable, false); }
+            protected override void OnMouseUp(MouseEventArgs e)
+            {
+                base.OnMouseUp(e);
+                if (e.Clicks == 2) OnDoubleClick(e);
+            }
+        }
+
         protected override Control CreateView()
         {
-            Button b = new Button();
+            Button b = new ItemButton();
             b.Tag = this;
             b.FlatStyle = FlatStyle.Flat;
             b.FlatAppearance.BorderSize = 0;
@@ -384,6 +397,9 @@ namespace DevComponents.DotNetBar
             }
             base.Refresh();
         }
+
+        /// <summary>A button's sub items show only in its menu, never inside the button.</summary>
+        protected internal override void Arrange() { }
 
         /// <summary>A click checks an option item, runs the command, or opens the sub items as a menu.</summary>
         public override void RaiseClick()
@@ -792,6 +808,24 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        private readonly Dictionary<BaseItem, Button> quickButtons = new Dictionary<BaseItem, Button>();
+
+        /// <summary>What shows the item in the strip: a frequent command gets a button of its own
+        /// there, so that its ribbon button stays in its group.</summary>
+        private Control StripView(BaseItem item)
+        {
+            if (!QatFrequentCommands.Contains(item)) return item.View;
+            Button button;
+            if (!quickButtons.TryGetValue(item, out button))
+            {
+                button = new Button { FlatStyle = FlatStyle.Flat, Text = item.PlainText };
+                button.FlatAppearance.BorderSize = 0;
+                button.Click += delegate { item.RaiseClick(); };
+                quickButtons[item] = button;
+            }
+            return button;
+        }
+
         internal void ToggleQuickAccess(BaseItem item)
         {
             if (QuickToolbarItems.Contains(item)) QuickToolbarItems.Remove(item);
@@ -845,10 +879,12 @@ namespace DevComponents.DotNetBar
             List<BaseItem> all = new List<BaseItem>();
             foreach (BaseItem item in QuickToolbarItems) all.Add(item);
             foreach (BaseItem item in Items) all.Add(item);
+            foreach (KeyValuePair<BaseItem, Button> pair in quickButtons)
+                if (!QuickToolbarItems.Contains(pair.Key)) Controls.Remove(pair.Value);
             int x = 2;
             foreach (BaseItem item in all)
             {
-                Control v = item.View;
+                Control v = StripView(item);
                 if (v.Parent != this) Controls.Add(v);
                 if (!item.Visible) continue;
                 Size size = TextRenderer.MeasureText(item.PlainText.Length > 0 ? item.PlainText : "  ", v.Font);

@@ -102,6 +102,28 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
+        // Jobs 4 and 7 as a user does them: the File button's menu (a recent entry, Exit) and Save As
+        // from the quick access toolbar and from the ribbon
+        [Fact]
+        public void FileMenu_OpensARecentEntryAndExits_AndSaveAsWorksFromTheToolbarAndTheRibbon()
+        {
+            RecentInteractivities.Add(Ui.Saved("Presentations", "TitleSlide"));
+            Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ZendaVik\PowerInteractPoint\QAT").SetValue("Layout", "buttonFile,saveAsButton,qatCustomizeItem1");
+            Directory.CreateDirectory(Path.Combine(Ui.Work, "saved"));
+            Ui.FileDialog("Save As", Path.Combine(Ui.Work, "saved", "One.dpf"));
+            Ui.FileDialog("Save As", Path.Combine(Ui.Work, "saved", "Two.dpf"));
+            frmEditorForm editor = new frmEditorForm { m_bIsFromPowerPoint = true, Version = "10.0" };
+            Ui.RunAsUser(editor, e =>
+            {
+                Control file = Ui.Field<BaseItem>(e, "buttonFile").View, ribbonSaveAs = Ui.Field<BaseItem>(e, "saveAsButton").View;
+                Control toolbarSaveAs = Ui.Field<RibbonControl>(e, "editorControl").Controls.OfType<Button>().Single(b => b.Text == "Save As" && b != ribbonSaveAs);
+                return Ui.ClickOn(file) + "key 1 sleep 2" + Ui.ClickOn(toolbarSaveAs) + Ui.ClickOn(ribbonSaveAs) + Ui.ClickOn(file) + "key Up Return";
+            });
+            Assert.True(PIPOperations.ReadAndCheckFileExistance(Path.Combine(Ui.Work, "saved", "One", "One.dpf")));
+            Assert.True(PIPOperations.ReadAndCheckFileExistance(Path.Combine(Ui.Work, "saved", "Two", "Two.dpf")));
+            Assert.Empty(Ui.Failures);
+        }
+
         // Job 7
         [Fact]
         public void SaveAs_SavesIntoAFolderNamedAfterTheDpf_AndSaveKeepsLaterEdits()

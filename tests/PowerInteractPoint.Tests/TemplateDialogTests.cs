@@ -48,6 +48,28 @@ namespace PowerInteractPoint.Tests
             Assert.Equal(new[] { calendar }, RecentTemplates.GetItems());
         }
 
+        /// <summary>A new dialog, as the program shows it, on which the user clicks the first template
+        /// that many times and then presses the keys.</summary>
+        private static frmSelectTemplate Choose(int clicks, string keys)
+        {
+            frmSelectTemplate chooser = new frmSelectTemplate();
+            Ui.RunAsUser(chooser, d => Ui.ClickOn(Ui.Field<ItemPanel>(d, "templatePanel").Items[0].View, clicks) + keys);
+            return chooser;
+        }
+
+        [Fact]
+        public void DoubleClickOrReturnOnATemplate_TakesIt_AndEscapeLeaves()
+        {
+            dialog.Close();
+            string calendar = Ui.Template("Calendars", "EventCalendar");
+            Assert.Equal(calendar, Choose(2, string.Empty).m_sSelectedTemplate);
+            frmSelectTemplate chooser = Choose(1, "key Return");
+            Assert.Equal(DialogResult.OK, chooser.DialogResult);
+            Assert.Equal(calendar, chooser.m_sSelectedTemplate);
+            Assert.Equal(DialogResult.Cancel, Choose(1, "key Escape").DialogResult);
+            Assert.Empty(Ui.Failures);
+        }
+
         [Fact]
         public void Favourites_AddRemoveAndRemoveAll()
         {

@@ -143,6 +143,21 @@ namespace PowerInteractPoint.Tests
             Assert.True(done(), "timed out");
         }
 
+        /// <summary>Shows the form in its own loop, as the program does, while xdotool plays the
+        /// user's mouse and keys; the user's steps are xdotool's words, read off the shown form.</summary>
+        public static void RunAsUser<T>(T form, Func<T, string> steps) where T : Form
+        {
+            When<T>(f => f == form, f => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", steps(f)) { UseShellExecute = false }));
+            form.ShowDialog();
+        }
+
+        /// <summary>xdotool's words that click the middle of the control.</summary>
+        public static string ClickOn(Control control, int clicks = 1)
+        {
+            System.Drawing.Point p = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            return " mousemove " + p.X + " " + p.Y + " sleep 0.3 click --repeat " + clicks + " --delay 80 1 sleep 1 ";
+        }
+
         public static void Wait(int ms)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
