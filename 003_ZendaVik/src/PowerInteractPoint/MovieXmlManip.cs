@@ -194,10 +194,10 @@ namespace ZendaVik.PowerInteractPoint
 			// ASCII decoding turns any byte above 127 into a question mark.
 			ASCIIEncoding encoding = new ASCIIEncoding();
 			strContent = encoding.GetString(myByte);
+			fs.Close();
 
 			strContent = ReplaceText(strContent, strPropertyXmlPath);
 
-			fs.Close();
 			if(strMovieXmlTergetPath == "")
 				return false;
 			// The expanded XML is written first because SetEmbeddFonts reads the target file back
@@ -209,8 +209,7 @@ namespace ZendaVik.PowerInteractPoint
 			fTargerMovieXml.Close();
 
 			//embedd fonts
-			SetEmbeddFonts(strMovieXmlTergetPath, strContent);
-			return false;
+			return SetEmbeddFonts(strMovieXmlTergetPath, strContent);
 		}
 
 		/// <summary>
@@ -325,13 +324,14 @@ namespace ZendaVik.PowerInteractPoint
 						}
 						string strTmpName = nodeName.InnerText + ",bold=" + strBold + ",italic=" + strItalic;
 						// A key already seen gets this text added right after its %fontend%
-						// marker, so all text for one font and style collects in one record.
-						if(strFontName.Contains(strTmpName))
+						// marker, so all text for one font and style collects in one record. Keys
+						// and records are matched whole, from the separator before them.
+						if(("," + strFontName).Contains("," + strTmpName + ","))
 						{
 							//replace the content
-							string strtmp = strTmpName + "%fontend%";
-							string strtmpNew = strTmpName + "%fontend%" + strContent;
-							strOld = strOld.Replace(strtmp, strtmpNew);
+							string strtmp = "%stringend%" + strTmpName + "%fontend%";
+							string strtmpNew = strtmp + strContent;
+							strOld = ("%stringend%" + strOld).Replace(strtmp, strtmpNew).Substring(11);
 						}
 						else
 						{
