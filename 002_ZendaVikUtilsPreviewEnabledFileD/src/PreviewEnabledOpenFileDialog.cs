@@ -277,9 +277,9 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
         {
             string sChildWindowText = "";
 
-            // Looks up the top-level window of the standard dialog class "#32770" by the literal
-            // caption "Open", then the shell view inside it that hosts the file list.
-            IntPtr hDialog = NativeMethods.FindWindow("#32770", "Open");
+            // Looks up the top-level window of the standard dialog class "#32770" by the dialog's
+            // caption, then the shell view inside it that hosts the file list.
+            IntPtr hDialog = NativeMethods.FindWindow("#32770", FileDlgCaption);
             hDialog = NativeMethods.FindWindowEx(hDialog, IntPtr.Zero, "SHELLDLL_DefView", "");
             // Child ID 1 of the shell view is taken as the list view, and every later message goes
             // to this handle.
@@ -322,11 +322,13 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
                 NativeMethods.SendMessage(hListView, 4141u, new IntPtr(index), lvi_ptr);
                 lvi = (LVITEM)Marshal.PtrToStructure(lvi_ptr, typeof(LVITEM));
                 sChildWindowText = lvi.pszText;
+                Marshal.DestroyStructure(lvi_ptr, typeof(LVITEM));
+                Marshal.FreeCoTaskMem(lvi_ptr);
 
                 Microsoft.Win32.RegistryKey reg;
                 // HideFileExt in Explorer's Advanced settings tells whether the list shows
-                // extensions, and 0 means it does. If the key can't be opened, the text is
-                // returned as displayed, extension included.
+                // extensions, and 0 means it does; without the value they are hidden. If the key
+                // can't be opened, the text is returned as displayed, extension included.
                 reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced");
 
                 if (reg == null)
@@ -334,7 +336,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
                     break;
                 }
                 
-                int hidden_ext = (int)reg.GetValue("HideFileExt");
+                int hidden_ext = (int)reg.GetValue("HideFileExt", 1);
                 //check if filename has extention
                 if (hidden_ext == 0 && sChildWindowText.Contains("."))
                 {
@@ -543,11 +545,10 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
             // with the first item selected in the list view. For "C:\Pics\cat.jpg" the folder is
             // "C:\Pics\", and a selected item "cat" gives "C:\Pics\cat".
             sPath = GetSelectedFile(filePath.Substring(0,filePath.LastIndexOf(Path.DirectorySeparatorChar)+1));
-            // GetSelectedFile strips a displayed extension, so the suffix from the last '.'
-            // anywhere in filePath is appended again. "C:\Pics\cat" + ".jpg" rebuilds the
-            // 15-character path. A path with no '.' at all takes the else branch and is never
-            // previewed.
-            if(filePath.Contains("."))
+            // GetSelectedFile strips a displayed extension, so the suffix from the last '.' in
+            // the file name is appended again. "C:\Pics\cat" + ".jpg" rebuilds the 15-character
+            // path. A file name with no '.' takes the else branch and is never previewed.
+            if(Path.GetFileName(filePath).Contains("."))
             {
                 sPath += filePath.Substring(filePath.LastIndexOf('.'));
             }
@@ -661,6 +662,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
                         // previous picture is released before the next one loads.
                         this.previewImage.Image.Dispose();
                     }
+                    this.previewImage.Image = null;
 
                     //attempt to load the image
                     try
@@ -807,11 +809,12 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
 
 
         /// <summary>
-        /// Entering another folder drops the preview of the previous folder's file. sPath is kept,
-        /// so a checkbox toggle afterwards checks it again with File.Exists.
+        /// Entering another folder drops the preview of the previous folder's file, and sPath with
+        /// it, so a checkbox toggle afterwards has nothing to preview.
         /// </summary>
         private void PreviewEnabledOpenFileDialog_EventFolderNameChanged(IWin32Window sender, string filePath)
         {
+            sPath = "";
             // dispose of object
             if (this.previewImage.Image != null)
             {
@@ -859,6 +862,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
                     {
                         this.previewImage.Image.Dispose();
                     }
+                    this.previewImage.Image = null;
 
                     //attempt to load the image
                     try

@@ -19,7 +19,9 @@ namespace PowerInteractPoint.Tests
         public CommandTests()
         {
             Ui.Reset();
-            dpf = Ui.Saved("Calendars", "EventCalendar");
+            // Saved under a name that is not plain ASCII, which the working folder takes.
+            dpf = Path.Combine(Path.GetDirectoryName(Ui.Saved("Calendars", "EventCalendar")), "Café.dpf");
+            File.Move(Path.Combine(Path.GetDirectoryName(dpf), "EventCalendar.dpf"), dpf);
             editor = Ui.Editor(dpf);
             movie = Ui.Field<AxShockwaveFlash>(editor, "sFlashEditor");
         }
@@ -29,7 +31,7 @@ namespace PowerInteractPoint.Tests
         private static string Value(string name)
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(Ui.WorkingFolder, "EventCalendar", "EventCalendar.xml"));
+            doc.Load(Path.Combine(Ui.WorkingFolder, "Café", "EventCalendar.xml"));
             return ((XmlElement)doc.SelectSingleNode("//*[@name='" + name + "']")).GetAttribute("defaultvalue");
         }
 

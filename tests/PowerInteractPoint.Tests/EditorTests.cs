@@ -30,8 +30,11 @@ namespace PowerInteractPoint.Tests
         {
             frmSplashScreen splash = new frmSplashScreen();
             splash.m_sPIPFile = Ui.CopyTemplate("Presentations", "TitleSlide");
+            // A file in a subfolder listed before the top-level ones
+            File.WriteAllText(splash.m_sPIPFile, File.ReadAllText(splash.m_sPIPFile).Replace("count=5", "count=6").Replace("1=TitleSlide.swf", "1=Images/background.png\n6=TitleSlide.swf"));
             splash.Show();
             frmEditorForm editor = Opened();
+            Assert.False(splash.IsHandleCreated);
             Assert.Equal("Welcome", Ui.Property(editor, "Title").DefaultValue);
             Assert.True(File.Exists(Path.Combine(Ui.WorkingFolder, "TitleSlide", "TitleSlide.xml")));
             Assert.False(Ui.Field<ItemPanel>(editor, "pnlChoiceContainer").Visible);
@@ -86,6 +89,7 @@ namespace PowerInteractPoint.Tests
             string calendar = Ui.Saved("Calendars", "EventCalendar");
             string slide = Ui.Saved("Presentations", "TitleSlide");
             RecentInteractivities.Add(calendar);
+            RecentInteractivities.Add(Path.Combine(Ui.Work, "gone", "gone.dpf"));
             frmEditorForm editor = Ui.Editor(null);
             Ui.Field<ItemPanel>(editor, "pnlRecent").Items["btnRI1"].RaiseClick();
             Assert.Equal("My Events", Ui.Property(editor, "Title").DefaultValue);

@@ -36,17 +36,19 @@ namespace PowerInteractPoint.Tests
 
         public void Dispose() { Ui.Close(editor); }
 
-        /// <summary>In the open dialog: enter the folder, select the entry shown as name, then OK
-        /// (when it is enabled and ok is asked for) or Cancel.</summary>
-        private void Choose(string name, bool ok)
+        /// <summary>In the open dialog (captioned title): enter the folder (pictures unless given),
+        /// select the entries shown as names in turn, then OK (when it is enabled and ok is asked
+        /// for) or Cancel.</summary>
+        private void Choose(string name, bool ok, string folder = null, string title = "Open")
         {
-            Ui.When<Form>(f => f.Text == "Open" && f.Controls.OfType<PreviewEnabledOpenFileDialog>().Any(), f =>
+            Ui.When<Form>(f => f.Text == title && f.Controls.OfType<PreviewEnabledOpenFileDialog>().Any(), f =>
             {
                 TextBox box = f.Controls.OfType<TextBox>().First();
-                box.Text = pictures;
+                box.Text = folder ?? pictures;
                 typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
                 ListView list = (ListView)f.Controls.Find("1", true)[0];
-                foreach (ListViewItem entry in list.Items) entry.Selected = entry.Text == name;
+                foreach (string each in name.Split('|'))
+                    foreach (ListViewItem entry in list.Items) entry.Selected = entry.Text == each;
                 Button okButton = f.Controls.OfType<Button>().First(b => b.Text == "OK");
                 okEnabled = okButton.Enabled;
                 PictureBox preview = f.Controls.OfType<PreviewEnabledOpenFileDialog>().First().Controls.Find("previewImage", true).OfType<PictureBox>().FirstOrDefault();
@@ -76,9 +78,10 @@ namespace PowerInteractPoint.Tests
         [Fact]
         public void NotAnImage_LeavesOkDisabled_AndCancelKeepsTheValue()
         {
-            Choose("broken", true);
+            Choose("sunset|broken", true);
             Ui.OpenEditor(grid, "Background");
             Assert.False(okEnabled);
+            Assert.False(previewShown);
             Assert.Equal("background", Ui.Item(grid, "Background").Value);
             Assert.Empty(Ui.Messages);
         }
@@ -97,6 +100,37 @@ namespace PowerInteractPoint.Tests
             string[] listed = PIPOperations.GetAllFiles(Dpf);
             Assert.Contains(Path.Combine("Sounds", "click.mp3"), listed);
             Assert.Contains(Path.Combine("Videos", "clip.swf"), listed);
+
+            // The current grid keeps the path of the copy: choosing again replaces the copy, and
+            // the video chosen from the Videos folder itself stays.
+            Ui.Field<AxShockwaveFlashObjects.AxShockwaveFlash>(editor, "sFlashEditor").RaiseFSCommand("General", string.Empty);
+            PropertyGrid current = Ui.Field<PropertyGrid>(editor, "propGridTplProperties");
+            for (int i = 0; i < 2; i++)
+            {
+                Choose("song", true);
+                Ui.OpenEditor(current, "Click Sound");
+            }
+            Assert.Equal(new[] { "click.mp3" }, Directory.GetFiles(Path.Combine(Ui.WorkingFolder, "EventCalendar", "Sounds")).Select(Path.GetFileName).ToArray());
+            Choose("clip", true, Path.Combine(Ui.WorkingFolder, "EventCalendar", "Videos"));
+            Ui.OpenEditor(current, "Intro Movie");
+            Assert.True(File.Exists(Path.Combine(Ui.WorkingFolder, "EventCalendar", "Videos", "clip.swf")));
+            Assert.Empty(Ui.Messages);
+            Assert.Empty(Ui.Failures);
+        }
+
+        [Fact]
+        public void AnotherCaption_AFileWithoutExtensionInADottedFolder_AndNoHideFileExtValue_StillEnableOk()
+        {
+            string folder = Path.Combine(Ui.Work, "my.files");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "notes"), "text");
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Advanced").Close();
+            PreviewEnabledOpenFileDialog dialog = new PreviewEnabledOpenFileDialog();
+            dialog.Title = "Choose a file";
+            Choose("notes", true, folder, "Choose a file");
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+            Assert.True(okEnabled);
+            Assert.Empty(Ui.Failures);
         }
     }
 }

@@ -74,6 +74,35 @@ namespace PowerInteractPoint.Tests
             Assert.Equal("1;" + DateTime.Now.Day, Value("Date"));
         }
 
+        /// <summary>The current grid keeps the value an editor or the user gave; the editor opens on it
+        /// again.</summary>
+        [Fact]
+        public void FontAndColourEditors_OpenOnTheValueTheCurrentGridKeeps()
+        {
+            Ui.Field<AxShockwaveFlashObjects.AxShockwaveFlash>(editor, "sFlashEditor").RaiseFSCommand("General", string.Empty);
+            PropertyGrid current = Ui.Field<PropertyGrid>(editor, "propGridTplProperties");
+            int opened = 0;
+            for (int i = 0; i < 2; i++)
+            {
+                Ui.When<Form>(f => f.Text == "Font", f => { opened++; Ui.Field<Button>(Ui.Field<FontDialog>(f, "owner"), "okButton").PerformClick(); });
+                Ui.OpenEditor(current, "Title Font");
+            }
+            Assert.Equal(2, opened);
+            Assert.StartsWith("Name=", Value("Title Font"));
+            Ui.Enter(current, "255,0,128,0", "Frame Color");
+            string shown = null;
+            Ui.When<Form>(f => f.Text == "Color", f =>
+            {
+                ColorDialog dialog = Ui.Field<ColorDialog>(f, "owner");
+                shown = Ui.Field<TextBox>(dialog, "redTextBox").Text + "," + Ui.Field<TextBox>(dialog, "greenTextBox").Text + "," + Ui.Field<TextBox>(dialog, "blueTextBox").Text;
+                Ui.Field<Button>(dialog, "cancelButton").PerformClick();
+            });
+            Ui.OpenEditor(current, "Frame Color");
+            Assert.Equal("0,128,0", shown);
+            Assert.Empty(Ui.Messages);
+            Assert.Empty(Ui.Failures);
+        }
+
         /// <summary>The grid's drop-down service: shows the editor's control to a user who types the text and presses the key.</summary>
         private class DropDown : IServiceProvider, IWindowsFormsEditorService
         {

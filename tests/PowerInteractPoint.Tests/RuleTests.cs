@@ -7,6 +7,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.ProductManagement;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml;
 using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Properties;
+using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Shared;
 
 namespace PowerInteractPoint.Tests
 {
@@ -91,6 +92,16 @@ namespace PowerInteractPoint.Tests
             Assert.Equal(1, table.Properties.IndexOf("Align"));
             table.Properties.Remove("Align");
             Assert.Equal(-1, table.Properties.IndexOf("Align"));
+        }
+
+        [Fact]
+        public void ListChoices_AreTheEntriesBetweenTheCommas()
+        {
+            Operations operations = new Operations(Write("l.xml",
+                "<properties><category name=\"A\" show=\"true\"><property name=\"Size\" type=\"List\" values=\"1,11,2\" description=\"d\" defaultvalue=\"11\" id=\"S\" /></category></properties>"), null);
+            CustomItemList list = (CustomItemList)operations.FillPropertyGrid(null, 0)["Size"];
+            Assert.Equal(new[] { "1", "11", "2" }, list.Items.Select(i => i.Description).ToArray());
+            Assert.Equal("11", list.ToString());
         }
 
         [Fact]

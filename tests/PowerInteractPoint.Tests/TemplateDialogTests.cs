@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -89,7 +91,24 @@ namespace PowerInteractPoint.Tests
             Assert.Empty(Shown());
             Assert.Empty(MyFavorite.GetItems());
 
+            // A custom template whose path is not plain ASCII stays a favourite when another is
+            // added, and can be removed.
+            string cafe = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PowerInteractPoint", "Custom", "Café");
+            Directory.CreateDirectory(Path.GetDirectoryName(cafe));
+            Directory.Move(Path.GetDirectoryName(Ui.CopyTemplate("Presentations", "TitleSlide")), cafe);
+            File.Move(Path.Combine(cafe, "TitleSlide.dpf"), cafe = Path.Combine(cafe, "Café.dpf"));
+            categories.Items["Calendars"].RaiseClick();
+            Menu("toolBtnAdd2Fav");
+            categories.Items["custom"].RaiseClick();
+            Menu("toolBtnAdd2Fav");
+            categories.Items["myFav"].RaiseClick();
+            Assert.Equal(new[] { cafe, calendar }, Shown());
+            Menu("toolBtnRCI");
+            Assert.Equal(new[] { calendar }, MyFavorite.GetItems());
+
+            // A recent template whose file is gone is dropped, and the one after it still shows.
             RecentTemplates.Add(calendar);
+            RecentTemplates.Add(Path.Combine(Ui.Work, "gone", "gone.dpf"));
             categories.Items["recentButton"].RaiseClick();
             Assert.Equal(new[] { calendar }, Shown());
             Menu("toolBtnRAI");

@@ -652,6 +652,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             if (software != null)
             {
                 this.editorControl.QatLayout = software.GetValue("Layout").ToString();
+                software.Close();
             }
 
             //Display the recent interactivities

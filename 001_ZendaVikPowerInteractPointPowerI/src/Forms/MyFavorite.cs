@@ -31,7 +31,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             fileStream.Read(byteArray, 0, (int)fileStream.Length);
             fileStream.Close();
 
-            string xmlString = System.Text.Encoding.ASCII.GetString(byteArray);
+            string xmlString = System.Text.Encoding.UTF8.GetString(byteArray);
 
             // Contains is a substring test over the whole file. Remove drops only a line that
             // matches the entry exactly. The file is read again because Remove has rewritten it.
@@ -43,7 +43,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 fileStream.Read(byteArray, 0, (int)fileStream.Length);
                 fileStream.Close();
 
-                xmlString = System.Text.Encoding.ASCII.GetString(byteArray);
+                xmlString = System.Text.Encoding.UTF8.GetString(byteArray);
             }
 
             // Each entry is one line in exactly this form, with a two-space indent. Remove
@@ -101,7 +101,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             FileStream fileStream = File.Open(xmlPath, FileMode.Open);
             byte[] byteArray = new byte[fileStream.Length];
             fileStream.Read(byteArray, 0, (int)fileStream.Length);
-            string xmlString = System.Text.Encoding.ASCII.GetString(byteArray);
+            string xmlString = System.Text.Encoding.UTF8.GetString(byteArray);
             fileStream.Close();
             string removeString = "  <property name=\"" + Path.GetFileNameWithoutExtension(path) + "\" path=\"" + path + "\" />";
             List<string> xmlLines = new List<string>();
@@ -167,7 +167,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             fileStream.Read(byteArray, 0, (int)fileStream.Length);
             fileStream.Close();
 
-            string xmlString = System.Text.Encoding.ASCII.GetString(byteArray);
+            string xmlString = System.Text.Encoding.UTF8.GetString(byteArray);
 
             foreach (string line in xmlString.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
             {

@@ -125,8 +125,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     else
                     {
                         // Entries whose file is missing are removed from the registry as they are
-                        // found.
+                        // found. Remove moves the later entries up one slot, so this slot is read
+                        // again.
                         Remove(value.ToString());
+                        i--;
                     }
                 }
 

@@ -114,6 +114,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 					base.Close();
 					return;
 				}
+				frmSelectTemplate.Dispose();
 				break;
 			case "Open":
 				OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -132,6 +133,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 					base.Close();
 					return;
 				}
+				openFileDialog.Dispose();
 				break;
 			case "OverView":
 				Process.Start("xdg-open", "http://www.vendor.example/powerpoint/interactive-flash-tool.html");
@@ -172,7 +174,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 	private void frmChoice_Paint(object sender, PaintEventArgs e)
 	{
 		GraphicsPath graphicsPath = frmChoice.Create(0, 0, base.Width, base.Height, 20);
+		Region oldRegion = base.Region;
 		base.Region = new Region(graphicsPath);
+		graphicsPath.Dispose();
+		if (oldRegion != null) oldRegion.Dispose();
 	}
 	/// <summary>
 	/// Outline with square top corners and rounded bottom corners. With radius 20 the diameter is

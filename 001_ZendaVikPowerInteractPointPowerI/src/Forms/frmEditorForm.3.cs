@@ -124,9 +124,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 Directory.CreateDirectory(destFolder);
             string dpfDir = Path.GetDirectoryName(dpfFile);
             string[] allFiles = PIPOperations.GetAllFiles(dpfFile);
-            string pDestFolder = destFolder;
             foreach (string file in allFiles)
             {
+                string pDestFolder = destFolder;
                 // Entries that resolve outside either the source folder or the destination are
                 // skipped, so a listed name can never read or write elsewhere.
                 if (!IsInsideFolder(dpfDir, file) || !IsInsideFolder(destFolder, file))
@@ -189,6 +189,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 {
                     mime = "[default]";
                 }
+                if (rk != null) rk.Close();
 
                 if (mime.StartsWith("image"))
                 {

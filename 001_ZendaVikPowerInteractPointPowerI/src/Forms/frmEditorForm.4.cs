@@ -63,9 +63,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
                         float fTemp;
                         // Values that are not numbers are written straight to the settings file.
-                        // Numeric values are only held in sizeTable until SaveSizeAndPosition
-                        // writes them.
-                        if (!float.TryParse(propValue, out fTemp))
+                        // Numeric values and "undefined" are only held in sizeTable until
+                        // SaveSizeAndPosition writes them.
+                        if (!float.TryParse(propValue, out fTemp) && propValue != "undefined")
                         {
                             this.optrs.SaveToXml(propName, propValue);
                         }
@@ -75,7 +75,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                             // sizeTable and the latest value wins.
                             if (this.sizeTable.Properties.Contains(propName))
                             {
-                                if (propValue == "undefined") return;
+                                if (propValue == "undefined") continue;
                                 this.sizeTable.Properties.Remove(propName);
                             }
 
@@ -94,19 +94,20 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
                 if (command == "Set Image Size")
                 {
-                    // Reads the whole settings file as ASCII text so it can be searched with a
+                    // Reads the whole settings file as UTF-8 text so it can be searched with a
                     // regular expression.
                     System.IO.FileStream fs = System.IO.File.OpenRead(this.sPropertyXmlFile);
                     byte[] b = new byte[fs.Length];
                     fs.Read(b, 0, (int)fs.Length);
 
-                    string sTemp = System.Text.Encoding.ASCII.GetString(b);
+                    string sTemp = System.Text.Encoding.UTF8.GetString(b);
                     fs.Close();
 
                     // The pattern runs from name="<args>" to an id=" attribute. Only the last
-                    // match is kept by the loop below.
-                    string sPattern = "name=\"" + e.args + "\".*id=\"";
+                    // match is kept by the loop below; without one there is no image to measure.
+                    string sPattern = "name=\"" + Regex.Escape(e.args) + "\".*id=\"";
                     MatchCollection sMatches = Regex.Matches(sTemp, sPattern);
+                    if (sMatches.Count == 0) return;
                     foreach (Match m in sMatches)
                     {
                         sTemp = m.Value;
@@ -119,7 +120,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
                     // The image is loaded only to measure it. Its size is stored as "<name>.Width"
                     // and "<name>.Height".
-                    Bitmap b1 = new Bitmap(Image.FromFile(sTemp));
+                    Bitmap b1 = new Bitmap(sTemp);
                     this.optrs.SaveToXml(e.args + ".Width", b1.Width.ToString());
                     this.optrs.SaveToXml(e.args + ".Height", b1.Height.ToString());
                     b1.Dispose();
@@ -405,7 +406,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         this.nFlashWidth = 800;
                     }
 
-                    if (sTemp[1].Length > 0)
+                    if (sTemp.Length > 1 && sTemp[1].Length > 0)
                     {
                         if (!int.TryParse(sTemp[1], out this.nFlashHeight))
                         {

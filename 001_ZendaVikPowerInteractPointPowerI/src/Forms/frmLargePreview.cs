@@ -105,7 +105,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 					nFlashWidth = 800;
 
 				// Try to parse the height value, set it to a default if we cannot
-				if( sArgs[1].Length <= 0 || 
+				if( sArgs.Length < 2 || sArgs[1].Length <= 0 || 
 					int.TryParse( sArgs[1], out nFlashHeight ) == false )
 					nFlashHeight = 600;
 

@@ -160,7 +160,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             string parameter = ((sender as ICommandSource).CommandParameter).ToString();
             lblSelectedCategory.Text = parameter;
             while (templatePanel.Items.Count > 0)
+            {
+                // As at closing, each item and its preview, loaded from its file, are released.
+                BaseItem item = templatePanel.Items[0];
                 templatePanel.Items.Remove(0);
+                if (((ButtonItem)(item)).Image != null) ((ButtonItem)(item)).Image.Dispose();
+                ((ButtonItem)(item)).Image = null;
+                item.Dispose();
+            }
             // Auto-scroll stays off while items are replaced and is switched back on at the end.
             // The early return for a missing Custom folder skips that final step.
             templatePanel.AutoScroll = false;
@@ -598,6 +605,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     this.sFlashPreview.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("sFlashPreview.OcxState")));
                     this.sFlashPreview.Size = new System.Drawing.Size(192, 192);
                     this.sFlashPreview.TabIndex = 20;
+                    this.sFlashPreview.FSCommand += new AxShockwaveFlashObjects._IShockwaveFlashEvents_FSCommandEventHandler(this.sFlashPreview_FSCommand);
                     ((System.ComponentModel.ISupportInitialize)(this.sFlashPreview)).EndInit();
                     Controls.Add(this.sFlashPreview);
                     sFlashPreview.Movie = sFlashMovie;
@@ -686,6 +694,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             {
                 BaseItem item = templatePanel.Items[i];
                 templatePanel.Items.Remove(item);
+                if (((ButtonItem)(item)).Image != null) ((ButtonItem)(item)).Image.Dispose();
                 ((ButtonItem)(item)).Image = null;
                 item.Dispose();
             }
@@ -878,7 +887,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             path.AddLine(0, 30, 0, 0);
             path.AddLine(0, 0, 473, 0);
             path.AddLine(473, 0, 473, 30);
-            e.Graphics.DrawPath((new Pen(Color.FromArgb(127, 157, 185))), path);
+            using (Pen pen = new Pen(Color.FromArgb(127, 157, 185))) e.Graphics.DrawPath(pen, path);
+            path.Dispose();
         }
         /// <summary>
         /// Handles the messages the preview movie sends to size the host control. SetCntrlSize
@@ -896,7 +906,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 // height to 600.
                 if (points[0].Length <= 0 || !int.TryParse(points[0], out this.nFlashWidth))
                     this.nFlashWidth = 800;
-                if (points[1].Length <= 0 || !int.TryParse(points[1], out this.nFlashHeight))
+                if (points.Length < 2 || points[1].Length <= 0 || !int.TryParse(points[1], out this.nFlashHeight))
                     this.nFlashHeight = 600;
                 // The preview is always 240 px wide with the height kept in proportion, centred
                 // vertically in a 255 px band starting 29 px down. Example: 800x600 gives 240x180
@@ -960,7 +970,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     }
                     else if (this.nFlashSize.Width > this.nFlashWidth && this.nFlashSize.Height <= this.nFlashHeight)
                     {
-                        lblShadowBottom.Visible = lblShadowTop.Visible = false;
+                        lblShadowBottom.Visible = lblShadowTop.Visible = true;
                         lblShadowLeft.Visible = lblShadowRight.Visible = false;
 
                         // Wider than the canvas: the preview height is set to the width overflow

@@ -77,18 +77,22 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             // The timer is stopped before the editor is shown so a later tick cannot open a second
             // editor.
             timer1.Enabled = false ;
-            this.Dispose(false);
+            this.Dispose();
             frmEditor.Show();
         }
 
         /// <summary>
-        /// Each paint sets Region to the full window rectangle, replacing any region set before.
+        /// Each paint sets Region to the full window rectangle, replacing (and releasing) any region
+        /// set before.
         /// </summary>
         private void frmSplashScreen_Paint(object sender, PaintEventArgs e)
         {
             GraphicsPath Path = new GraphicsPath();
             Path.AddRectangle(new Rectangle(0, 0, this.Width, this.Height));
+            Region oldRegion = this.Region;
             this.Region = new Region(Path);
+            Path.Dispose();
+            if (oldRegion != null) oldRegion.Dispose();
         }
     }
 }

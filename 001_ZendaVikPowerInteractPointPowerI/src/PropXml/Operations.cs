@@ -102,7 +102,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                         // The matched entry is removed together with one adjoining
                                         // comma, so categories stays a clean list. For example, in
                                         // "A,B" a match on B removes ",B", and a match on A
-                                        // removes "A,".
+                                        // removes "A,". Only entry k is removed, at its place.
+                                        int at = string.Join(",", categoryList, 0, k).Length;
                                         if (k == categoryList.Length - 1 && k != 0)
                                         {
                                             required = "," + required;
@@ -110,8 +111,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                         else if (categories.IndexOf(',') > 0)
                                         {
                                             required = required + ",";
+                                            if (k != 0) at++;
                                         }
-                                        categories = categories.Replace(required, string.Empty);
+                                        categories = categories.Remove(at, required.Length);
                                     }
                                     // On a match the cursor enters the category's children.
                                     // Otherwise the check below skips to the next sibling
@@ -231,9 +233,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                             {
                                 required = doc.Description;
                                 val = doc.NodeItem;
-                                // When subs has no '.', IndexOf gives -1 and the whole of subs is
-                                // passed. For example, "S1.S2" passes "S2" and "S1" passes "S1".
-                                col = GetValue(doc, val, subs.Substring(subs.IndexOf('.') + 1));
+                                // The rest of the path is passed with a closing '.', so that
+                                // GetValue loads only its named subcategory; without a rest, every
+                                // subcategory of S1 loads. For example, "S1.S2" passes "S2." and
+                                // "S1" passes "".
+                                col = GetValue(doc, val, subs.IndexOf('.') > 0 ? subs.Substring(subs.IndexOf('.') + 1) + "." : string.Empty);
                                 prop = GetProperty("Collection", subcats, info, required, col);
                                 playerOptions.Properties.Add(prop);
                                 val = string.Empty;
@@ -1332,7 +1336,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     selected = false;
                 }
                 list.Items.Add(new CustomItem(Guid.NewGuid(), s, selected));
-                s = data.Replace(s + ",", string.Empty);
+                s = data.Substring(num + 1);
                 data = s;
                 num = data.IndexOf(',');
             }

@@ -39,7 +39,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.SizePosition
 
             public bool IsSynchronized { get { return _innerArray.IsSynchronized; } }
 
-            object ICollection.SyncRoot { get { return null; } }
+            object ICollection.SyncRoot { get { return _innerArray.SyncRoot; } }
 
             public SizeAndPosition this[int pIndex]
             {

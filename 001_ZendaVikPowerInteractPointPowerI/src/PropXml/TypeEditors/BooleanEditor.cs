@@ -138,8 +138,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 
 		private void ListItemSelected(object sender, EventArgs e)
 		{
-			//stop when the item is selected (only for single-select lists).
-			//allow more selections with multi-select enabled.
+			// The drop-down closes on the first selection in every mode: the lists the grids
+			// build (Operations.FillList) are all multi-select, yet each holds a single value.
 			if (_control.SelectedIndices.Count == 1) 
 			{
 				switch (_control.SelectionMode)

@@ -42,10 +42,12 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
             {
                 // Expects at least three comma-separated parts, and unparsable parts become 0. The
                 // three go to FromArgb(red, green, blue) in that order, whatever the local names
-                // say. A part outside 0 to 255 makes FromArgb throw.
+                // say; the four-part form alpha,red,green,blue drops its alpha first. A part
+                // outside 0 to 255 makes FromArgb throw.
                 string tmpColor = pValue.ToString();
                 tmpColor = tmpColor.Trim();
                 string[] _color = tmpColor.Split(new string[] { KEY_COMMA }, StringSplitOptions.RemoveEmptyEntries);
+                if (_color.Length == 4) _color = new string[] { _color[1], _color[2], _color[3] };
                 int alpha = 0, red = 0, green = 0;
                 int.TryParse(_color[0], out alpha);
                 int.TryParse(_color[1], out red);
@@ -130,7 +132,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
                 // undrawn.
                 Color color = GetColor(value);
                 //Draw the color into this  component .
-                e.Graphics.FillRectangle(new SolidBrush(color), new Rectangle(1, 1, 20, 18));
+                using (SolidBrush brush = new SolidBrush(color)) e.Graphics.FillRectangle(brush, new Rectangle(1, 1, 20, 18));
             }
             catch (Exception)
             {

@@ -51,8 +51,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 				Functions.SetBrowserSettings(ref dialog, "Image Browse Folder");
 				// The grid entry's type and then its property label, as .NET's context.ToString()
 				// gives them, supply the template type after the first space, and the current value
-				// supplies the target file name without extension.
-				string imageFile = Functions.SaveImage(dialog.FileName, context.GetType() + " " + context.PropertyDescriptor.DisplayName, value.ToString());
+				// supplies the target file name without extension (the name of the copy, when the
+				// value is already the path an earlier edit returned).
+				string imageName = Path.IsPathRooted(value.ToString()) ? Path.GetFileNameWithoutExtension(value.ToString()) : value.ToString();
+				string imageFile = Functions.SaveImage(dialog.FileName, context.GetType() + " " + context.PropertyDescriptor.DisplayName, imageName);
 
 				dialog.Dispose();
 				dialog = null;

@@ -58,16 +58,20 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 				}
 
 				// The copy is named after the current property value, not the chosen file. For
-				// example, value "intro" gives Sounds\intro.mp3.
-				soundFile = Path.Combine(soundFile, value.ToString() + ".mp3");
-				// An existing file of that name is replaced without asking.
-				if (File.Exists(soundFile))
+				// example, value "intro" gives Sounds\intro.mp3, and so does the value
+				// Sounds\intro.mp3 that an earlier edit returned.
+				string soundName = Path.IsPathRooted(value.ToString()) ? Path.GetFileNameWithoutExtension(value.ToString()) : value.ToString();
+				soundFile = Path.Combine(soundFile, soundName + ".mp3");
+				// An existing file of that name is replaced without asking, unless it is the chosen
+				// file itself.
+				bool bSameFile = Path.GetFullPath(soundFile) == Path.GetFullPath(dialog.FileName);
+				if (File.Exists(soundFile) && !bSameFile)
 				{
 					System.IO.File.SetAttributes(soundFile, System.IO.FileAttributes.Normal);
 					File.Delete(soundFile);
 				}
 
-				File.Copy(dialog.FileName, soundFile);
+				if (!bSameFile) File.Copy(dialog.FileName, soundFile);
 				File.SetAttributes(soundFile, System.IO.FileAttributes.Archive | System.IO.FileAttributes.Normal);
 				dialog.Dispose();
 				dialog = null;

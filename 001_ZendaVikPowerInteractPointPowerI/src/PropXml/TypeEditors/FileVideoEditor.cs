@@ -64,7 +64,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 					// The copy keeps the chosen file's name, so two sources with the same name
 					// collide in the Videos folder.
 					videoFile = Path.Combine(videoFile, Path.GetFileName(dialog.FileName));
-					if (File.Exists(videoFile))
+					// The video chosen from the Videos folder itself is already in place.
+					bool bSameFile = Path.GetFullPath(videoFile) == Path.GetFullPath(dialog.FileName);
+					if (File.Exists(videoFile) && !bSameFile)
 					{
 						dialogResult = MessageBox.Show("The selected video file is already in use. Do you want to replace the video file?",
 							"PowerInteractPoint", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -78,7 +80,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 
 					if (dialogResult == DialogResult.OK)
 					{
-						File.Copy(dialog.FileName, videoFile);
+						if (!bSameFile) File.Copy(dialog.FileName, videoFile);
 						// Attributes are reset so the copy is not left read-only if the source
 						// was.
 						File.SetAttributes(videoFile, System.IO.FileAttributes.Archive | System.IO.FileAttributes.Normal);

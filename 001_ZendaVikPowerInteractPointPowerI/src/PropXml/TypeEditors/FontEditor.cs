@@ -46,8 +46,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 			this.control.FontMustExist = true;
 
 			// The value is expected as "Name, size pt, styles". For example, "Arial, 12pt,
-			// style=Bold, Italic" gives Arial, 12 and Bold|Italic.
-			string val = pValue.ToString();
+			// style=Bold, Italic" gives Arial, 12 and Bold|Italic. A Font from an earlier edit is
+			// turned into that form first.
+			string val = pValue is Font ? TypeDescriptor.GetConverter(pValue).ConvertToString(pValue) : pValue.ToString();
 
 			string fontName = val.Trim();
 			// A value without a comma makes IndexOf return -1, and Substring throws.
@@ -85,13 +86,17 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 
 			this.control.Font = font;
 			DialogResult result = this.control.ShowDialog();
+			Font chosen = this.control.Font;
+			this.control.Dispose();
 			if (result == DialogResult.OK)
 			{
+				if (chosen != font) font.Dispose();
 				// OK returns a Font object rather than the string form that came in.
-				return (this.control.Font as Font);
+				return chosen;
 			}
 			else
 			{
+				font.Dispose();
 				return pValue;
 			}
 		}

@@ -143,8 +143,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 				}
 
 				// An earlier image under this name with one of the four extensions is removed
-				// first, so a new extension does not leave the old file beside the new one.
-				if (File.Exists(GetImageNameWithExtention(@imageFile)))
+				// first, so a new extension does not leave the old file beside the new one. An
+				// image chosen from its own place here is neither removed nor copied.
+				bool bSameFile = Path.GetFullPath(imageFile + Path.GetExtension(img)) == Path.GetFullPath(img);
+				if (File.Exists(GetImageNameWithExtention(@imageFile)) && !bSameFile)
 				{
 					File.SetAttributes(GetImageNameWithExtention(@imageFile), System.IO.FileAttributes.Normal);
 					File.Delete(GetImageNameWithExtention(@imageFile));
@@ -152,7 +154,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 
 				// value carries no extension, so the source's extension is appended.
 				imageFile += Path.GetExtension(img);
-				File.Copy(@img, @imageFile);
+				if (!bSameFile) File.Copy(@img, @imageFile);
 				File.SetAttributes(@imageFile, System.IO.FileAttributes.Archive | System.IO.FileAttributes.Normal);
 			}
 			else
@@ -164,14 +166,15 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 					Directory.CreateDirectory(Path.GetDirectoryName(@imageFile));
 				}
 
-				if (File.Exists(GetImageNameWithExtention(@imageFile)))
+				bool bSameFile = Path.GetFullPath(imageFile + Path.GetExtension(img)) == Path.GetFullPath(img);
+				if (File.Exists(GetImageNameWithExtention(@imageFile)) && !bSameFile)
 				{
 					File.SetAttributes(GetImageNameWithExtention(@imageFile), System.IO.FileAttributes.Normal);
 					File.Delete(GetImageNameWithExtention(@imageFile));
 				}
 
 				imageFile += Path.GetExtension(img);
-				File.Copy(@img, @imageFile);
+				if (!bSameFile) File.Copy(@img, @imageFile);
 				Image imgResize = Image.FromFile(@imageFile);
 				// Images over 2880 on either side are shrunk proportionally to fit 2880x2880 at
 				// quality 75.
