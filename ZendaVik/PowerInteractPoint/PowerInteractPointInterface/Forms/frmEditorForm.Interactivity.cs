@@ -224,7 +224,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         img.Dispose();
                         long quality = 70;
                         System.Drawing.Imaging.EncoderParameter qualityParam = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, quality);
-                        System.Drawing.Imaging.ImageCodecInfo jpegCodec = null;
+                        System.Drawing.Imaging.ImageCodecInfo codec = null;
                         System.Drawing.Imaging.ImageCodecInfo[] encoders = System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders();
 
                         for (int i = 0; i < encoders.Length; i++)
@@ -234,11 +234,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                             // stays untouched.
                             if (encoders[i].MimeType == mime)
                             {
-                                jpegCodec = encoders[i];
+                                codec = encoders[i];
                                 break;
                             }
                         }
-                        if (jpegCodec != null)
+                        if (codec != null)
                         {
                             System.Drawing.Imaging.EncoderParameters encoderParams = new System.Drawing.Imaging.EncoderParameters(1);
                             encoderParams.Param[0] = qualityParam;
@@ -246,7 +246,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                             // deleted and replaced.
                             File.SetAttributes(file, FileAttributes.Normal);
                             File.Delete(file);
-                            b.Save(file, jpegCodec, encoderParams);
+                            b.Save(file, codec, encoderParams);
                         }
                         b.Dispose();
                     }
@@ -266,12 +266,12 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         {
             pnlChoiceContainer.Visible = false;
             buttonFile.Expanded = false;
-            DialogResult sConfirm = DialogResult.Cancel;
+            DialogResult result = DialogResult.Cancel;
             // resend the flash movie file so that image files in the file could be freed
             if (sFlashPreloadFile.Length != 0)
                 sFlashEditor.Movie = sFlashPreloadFile;
             // accesss the parameters from ribbon
-            string recent = (sender as DevComponents.DotNetBar.ICommandSource).CommandParameter.ToString();
+            string parameter = (sender as DevComponents.DotNetBar.ICommandSource).CommandParameter.ToString();
 
             // Open Interactivity
             SaveSizeAndPosition();
@@ -279,56 +279,56 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             {
                 // Picking the item already open does not reload it. It is saved first if its saved
                 // copy is gone, and Abort then restores the current movie.
-                if (recent == Path.Combine(sInteractSourcePath, Path.GetFileName(m_sPIPFile)))
+                if (parameter == Path.Combine(sInteractSourcePath, Path.GetFileName(m_sPIPFile)))
                 {
-                    if (!File.Exists(recent))
+                    if (!File.Exists(parameter))
                     {
                         appCommandSave_Executed(saveButton, new EventArgs());
                     }
-                    sConfirm = DialogResult.Abort;
+                    result = DialogResult.Abort;
                 }
                 else
-                    sConfirm = Save();
+                    result = Save();
             }
-            if (recent == "Open" && sConfirm != DialogResult.Abort)
+            if (parameter == "Open" && result != DialogResult.Abort)
             {
-                OpenFileDialog pip = new OpenFileDialog();
-                pip.Filter = "PowerInteractPoint Files(*.dpf)|*.dpf";
-                pip.InitialDirectory = ProductManagement.Common.GetValueOfBrowserXml("Open Interactivity");
-                sConfirm = pip.ShowDialog();
+                OpenFileDialog dialog = new OpenFileDialog();
+                dialog.Filter = "PowerInteractPoint Files(*.dpf)|*.dpf";
+                dialog.InitialDirectory = ProductManagement.Common.GetValueOfBrowserXml("Open Interactivity");
+                result = dialog.ShowDialog();
                 // When the chosen file fails the check, the result stays OK and the item currently
                 // in m_sPIPFile is reloaded.
-                if (sConfirm == DialogResult.OK && PIPOperations.ReadAndCheckFileExistance(pip.FileName))
+                if (result == DialogResult.OK && PIPOperations.ReadAndCheckFileExistance(dialog.FileName))
                 {
-                    m_sPIPFile = pip.FileName;
+                    m_sPIPFile = dialog.FileName;
                     RecentInteractivities.Add(m_sPIPFile);
                     ProductManagement.Common.SetValueOfBrowserXml("Open Interactivity", Path.GetDirectoryName(m_sPIPFile));
                 }
-                pip.Dispose();
-                pip = null;
+                dialog.Dispose();
+                dialog = null;
             }
 
                 // Open from recent or template items
-            else if (sConfirm != DialogResult.Abort)
+            else if (result != DialogResult.Abort)
             {
-                if (PIPOperations.ReadAndCheckFileExistance(recent))
+                if (PIPOperations.ReadAndCheckFileExistance(parameter))
                 {
-                    m_sPIPFile = recent;
-                    sConfirm = DialogResult.OK;
+                    m_sPIPFile = parameter;
+                    result = DialogResult.OK;
                 }
                 else
                 {
-                    sConfirm = MessageBox.Show("Files missing from created Interactivity folder, Unable to load Interactivity.", "PowerInteractPoint", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    result = MessageBox.Show("Files missing from created Interactivity folder, Unable to load Interactivity.", "PowerInteractPoint", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     // The message box result is discarded, so a broken recent entry always ends
                     // the open.
-                    sConfirm = DialogResult.Abort;
-                    RecentInteractivities.Remove(recent);
+                    result = DialogResult.Abort;
+                    RecentInteractivities.Remove(parameter);
                     RefreshRecentList();
                 }
             }
 
             // Load the file if confirmed to load or allowed file exists
-            if (sConfirm == DialogResult.OK)
+            if (result == DialogResult.OK)
             {
                 this.MinimumSize = new Size(670, 430);
                 // bool.Parse throws unless the property is "true" or "false".
@@ -353,25 +353,25 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         private void appCommandSave_Executed(object sender, EventArgs e)
         {
             buttonFile.Expanded = false;
-            DialogResult sConfirm = DialogResult.Cancel;
+            DialogResult result = DialogResult.Cancel;
             bool bIsCustom = false;
-            string recent = (sender as DevComponents.DotNetBar.ICommandSource).CommandParameter.ToString();
+            string parameter = (sender as DevComponents.DotNetBar.ICommandSource).CommandParameter.ToString();
             if (m_sPIPFile.Length != 0)
             {
 
                 // Save As, save as Template or save a template-based Interactivity
-                if (recent == "Custom" || recent == "Save As" || bIfTemplate)
+                if (parameter == "Custom" || parameter == "Save As" || bIfTemplate)
                 {
 
                     // save as Template
-                    if (recent == "Custom")
+                    if (parameter == "Custom")
                     {
                         bIsCustom = true;
                         frmCustom fc = new frmCustom();
                         fc.m_sCustomFile = Path.GetFileNameWithoutExtension(m_sPIPFile);
                         fc.m_sCustomPath = sCustomFolder;
-                        sConfirm = fc.ShowDialog();
-                        if (sConfirm == DialogResult.OK)
+                        result = fc.ShowDialog();
+                        if (result == DialogResult.OK)
                         {
                             sInteractSourcePath = Path.Combine(sCustomFolder, fc.m_sCustomFile);
                         }
@@ -383,21 +383,21 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     else
                     {
                         bIsCustom = false;
-                        SaveFileDialog pip = new SaveFileDialog();
-                        pip.Filter = "PowerInteractPoint Files(*.dpf)|*.dpf";
-                        pip.InitialDirectory = ProductManagement.Common.GetValueOfBrowserXml("Save Interactivity");
-                        sConfirm = pip.ShowDialog();
-                        if (sConfirm == DialogResult.OK)
+                        SaveFileDialog dialog = new SaveFileDialog();
+                        dialog.Filter = "PowerInteractPoint Files(*.dpf)|*.dpf";
+                        dialog.InitialDirectory = ProductManagement.Common.GetValueOfBrowserXml("Save Interactivity");
+                        result = dialog.ShowDialog();
+                        if (result == DialogResult.OK)
                         {
-                            sInteractSourcePath = pip.FileName;
+                            sInteractSourcePath = dialog.FileName;
                             ProductManagement.Common.SetValueOfBrowserXml("Save Interactivity", Path.GetDirectoryName(sInteractSourcePath));
                         }
-                        pip.Dispose();
-                        pip = null;
+                        dialog.Dispose();
+                        dialog = null;
                     }
 
                     // create required files for saving
-                    if (sConfirm == DialogResult.OK)
+                    if (result == DialogResult.OK)
                     {
                         this.Cursor = Cursors.AppStarting;
                         // An existing target .dpf is replaced in place: the files it lists and the
@@ -559,11 +559,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         private void appCommandPublish_Executed(object sender, EventArgs e)
         {
             buttonFile.Expanded = false;
-            string recent = (sender as DevComponents.DotNetBar.ICommandSource).CommandParameter.ToString();
+            string parameter = (sender as DevComponents.DotNetBar.ICommandSource).CommandParameter.ToString();
             if (m_sPIPFile.Length != 0)
             {
                 // check the size and display the flash in preview window
-                if (recent == "Show Preview")
+                if (parameter == "Show Preview")
                 {
                     SaveSizeAndPosition();
                     sizeTable.Properties.Clear();
@@ -586,14 +586,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
                 
 
-                DialogResult sConfirm = DialogResult.Cancel;
+                DialogResult result = DialogResult.Cancel;
                 string pubPath = string.Empty;
 
                 // Ensure save process is over
                 if (bIfTemplate)
                 {
-                    sConfirm = MessageBox.Show("You need to save the Interactivity before publishing.", "PowerInteractPoint", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
-                    if (sConfirm == DialogResult.OK)
+                    result = MessageBox.Show("You need to save the Interactivity before publishing.", "PowerInteractPoint", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+                    if (result == DialogResult.OK)
                     {
                         // A template must first be saved under its own name before it can be
                         // published.
@@ -608,14 +608,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     // check for file exist in the path
                     if (File.Exists(pubPath))
                     {
-                        sConfirm = MessageBox.Show("Published file already exists in this path.  Do you want to replace the file?", "PowerInteractPoint", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
+                        result = MessageBox.Show("Published file already exists in this path.  Do you want to replace the file?", "PowerInteractPoint", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
                         // Yes saves over the current location; No saves to a new one through the
                         // dialog.
-                        if (sConfirm == DialogResult.Yes)
+                        if (result == DialogResult.Yes)
                         {
                             appCommandSave_Executed(saveButton, new EventArgs());
                         }
-                        else if (sConfirm == DialogResult.No)
+                        else if (result == DialogResult.No)
                         {
                             appCommandSave_Executed(saveAsButton, new EventArgs());
                         }
@@ -718,14 +718,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 e.Cancel = true;
                 return;
             }
-            DialogResult sConfirm = DialogResult.Cancel;
+            DialogResult result = DialogResult.Cancel;
             SaveSizeAndPosition();
             if (!bSaved)
             {
-                sConfirm = Save();
+                result = Save();
             }
             // Abort from the save prompt cancels the close.
-            if (sConfirm != DialogResult.Abort)
+            if (result != DialogResult.Abort)
             {
                 e.Cancel = false;
                 // The movie is swapped first so the scratch files can be released before the

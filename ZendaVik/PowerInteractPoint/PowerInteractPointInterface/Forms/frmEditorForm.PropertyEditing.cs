@@ -613,28 +613,28 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     colorType = colorType.Substring(0, colorType.IndexOf(','));
                 }
 
-                string grid = string.Empty;
+                string editorType = string.Empty;
                 int index = -1;
                 //sPropertyName is the name of the changed item including the Category to help locate the item using the dot syntax
                 //GridType.PropertyName
-                string item1 = sPropertyName;
+                string path = sPropertyName;
 
                 // One dot means a top-level property, as "Category.Name".
-                if (item1.IndexOf('.') == item1.LastIndexOf('.'))
+                if (path.IndexOf('.') == path.LastIndexOf('.'))
                 {
-                    //if there is only one dot (.) in the sString than the property is a general property
-                    index = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties.IndexOf(item1.Substring(item1.IndexOf('.') + 1));
+                    //if there is only one dot (.) in the path than the property is a general property
+                    index = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties.IndexOf(path.Substring(path.IndexOf('.') + 1));
                     PropXml.Properties.GridProperty gp = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties[index];
                     //Get the Type of Editor for the current property
-                    grid = gp.EditorTypeName;
+                    editorType = gp.EditorTypeName;
                     oOldValue = gp.DefaultValue;
-                    if (grid == null) grid = string.Empty;
+                    if (editorType == null) editorType = string.Empty;
                 }
                 else
                 {
-                    //if there is more the one dot (.) in the sString then the property is a subproperty
-                    item1 = item1.Substring(item1.IndexOf('.') + 1);
-                    index = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties.IndexOf(item1.Substring(0, item1.IndexOf('.')));
+                    //if there is more the one dot (.) in the path then the property is a subproperty
+                    path = path.Substring(path.IndexOf('.') + 1);
+                    index = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties.IndexOf(path.Substring(0, path.IndexOf('.')));
                     PropXml.Properties.GridProperty gp = ((PropXml.Properties.PropertyTable)pg.SelectedObject).Properties[index];
 
                     PropXml.Properties.ItemTable it = (PropXml.Properties.ItemTable)gp.DefaultValue;
@@ -642,26 +642,26 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
                     // Walks one nested ItemTable for each middle segment of the path, down to the
                     // table that holds the last segment.
-                    while (item1.IndexOf('.') != item1.LastIndexOf('.'))
+                    while (path.IndexOf('.') != path.LastIndexOf('.'))
                     {
-                        item1 = item1.Substring(item1.IndexOf('.') + 1);
-                        index = it.Properties.IndexOf(item1.Substring(0, item1.IndexOf('.')));
+                        path = path.Substring(path.IndexOf('.') + 1);
+                        index = it.Properties.IndexOf(path.Substring(0, path.IndexOf('.')));
                         si = it.Properties[index];
                         it = (PropXml.Properties.ItemTable)si.DefaultValue;
                     }
 
-                    index = it.Properties.IndexOf(item1.Substring(item1.IndexOf('.') + 1));
+                    index = it.Properties.IndexOf(path.Substring(path.IndexOf('.') + 1));
                     si = it.Properties[index];
 
                     //Get the Type of Editor for the current property
-                    grid = si.EditorTypeName;
+                    editorType = si.EditorTypeName;
                     oOldValue = si.DefaultValue;
-                    if (grid == null) grid = string.Empty;
+                    if (editorType == null) editorType = string.Empty;
                 }
                 //Need to handle color parsing. Just simplest to do it here I think
-                if (grid.Contains(",")) grid = grid.Substring(0, grid.IndexOf(','));
+                if (editorType.Contains(",")) editorType = editorType.Substring(0, editorType.IndexOf(','));
                 // Text typed into a colour editor is converted to a Color before saving.
-                if (grid == colorType && oValue.GetType() != typeof(Color))
+                if (editorType == colorType && oValue.GetType() != typeof(Color))
                 {
                     //if the parent or child type is a color editor and it's value is not a color type then get the value as a color
                     oValue = this.GetColor(oValue.ToString());

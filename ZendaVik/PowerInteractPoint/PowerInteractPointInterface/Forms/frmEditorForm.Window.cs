@@ -235,13 +235,13 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             nPanelHeight = this.pnlChoiceContainer.Height;
 
             nPanelwidth = nWidth;
-            int n57  = 149 * nPanelwidth / 684;
+            int nHeaderHeight  = 149 * nPanelwidth / 684;
 
-            this.panelHeadImage.Size = new Size(nPanelwidth, n57);
+            this.panelHeadImage.Size = new Size(nPanelwidth, nHeaderHeight);
             
             nPanelwidth = nWidth * 230 / 684;
             // The columns fill the space below the header.
-            nPanelHeight = nPanelHeight - n57;
+            nPanelHeight = nPanelHeight - nHeaderHeight;
 
             this.pnlRecent.Size = new Size(nPanelwidth, nPanelHeight);
             nPanelwidth = nWidth * 229 / 684;
@@ -422,7 +422,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     fi = tmpCtrl.GetType().GetField("cachedRowHeight", BindingFlags.NonPublic | BindingFlags.Instance);
                     fi.SetValue(tmpCtrl, 20);
             }
-            catch (Exception ecxc)
+            catch (Exception ex)
             {
             }
         }
