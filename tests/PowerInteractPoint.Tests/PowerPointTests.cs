@@ -7,7 +7,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms;
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>Job 14: the entry points PowerPoint calls.</summary>
+    /// <summary>The entry points PowerPoint calls.</summary>
     public class PowerPointTests
     {
         private readonly IPowerInteractPointInterface tool = new PowerInteractPointEntry();
@@ -28,7 +28,7 @@ namespace PowerInteractPoint.Tests
             Ui.When<frmChoice>(f => Ui.Click(f, "btnCreateNew"));
             Ui.When<frmSelectTemplate>(f =>
             {
-                Ui.Field<ItemPanel>(f, "chartCategory").Items["Calendars"].RaiseClick();
+                Ui.Field<ItemPanel>(f, "categoryPanel").Items["Calendars"].RaiseClick();
                 Ui.Field<ButtonX>(f, "btnOK").PerformClick();
             });
             Ui.When<frmEditorForm>(f => { title = (string)Ui.Property(f, "Title").DefaultValue; Ui.Replies.Enqueue(DialogResult.No); f.Close(); });

@@ -8,7 +8,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms;
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>Job 3: a new interactivity from a template.</summary>
+    /// <summary>A new interactivity from a template.</summary>
     public class TemplateDialogTests
     {
         private readonly frmSelectTemplate dialog;
@@ -20,7 +20,7 @@ namespace PowerInteractPoint.Tests
             dialog = new frmSelectTemplate();
             dialog.Show();
             Ui.Wait(200);
-            categories = Ui.Field<ItemPanel>(dialog, "chartCategory");
+            categories = Ui.Field<ItemPanel>(dialog, "categoryPanel");
             templates = Ui.Field<ItemPanel>(dialog, "templatePanel");
         }
 

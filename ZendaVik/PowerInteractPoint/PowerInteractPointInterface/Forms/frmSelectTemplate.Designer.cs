@@ -30,7 +30,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmSelectTemplate));
-            this.chartCategory = new DevComponents.DotNetBar.ItemPanel();
+            this.categoryPanel = new DevComponents.DotNetBar.ItemPanel();
             this.cmdCategories = new DevComponents.DotNetBar.Command(this.components);
             this.templatePanel = new DevComponents.DotNetBar.ItemPanel();
             this.menuStripRCmenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -59,44 +59,44 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             ((System.ComponentModel.ISupportInitialize)(this.sFlashPreview)).BeginInit();
             this.SuspendLayout();
             // 
-            // chartCategory
+            // categoryPanel
             // 
-            this.chartCategory.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.categoryPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             // 
             // 
             // 
-            this.chartCategory.BackgroundStyle.BackColor = System.Drawing.Color.White;
-            this.chartCategory.BackgroundStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
-            this.chartCategory.BackgroundStyle.BorderBottomWidth = 1;
-            this.chartCategory.BackgroundStyle.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
-            this.chartCategory.BackgroundStyle.BorderLeft = DevComponents.DotNetBar.eStyleBorderType.Solid;
-            this.chartCategory.BackgroundStyle.BorderLeftWidth = 1;
-            this.chartCategory.BackgroundStyle.BorderRight = DevComponents.DotNetBar.eStyleBorderType.Solid;
-            this.chartCategory.BackgroundStyle.BorderRightWidth = 1;
-            this.chartCategory.BackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
-            this.chartCategory.BackgroundStyle.BorderTopWidth = 1;
-            this.chartCategory.BackgroundStyle.Class = "";
-            this.chartCategory.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.chartCategory.BackgroundStyle.PaddingBottom = 1;
-            this.chartCategory.BackgroundStyle.PaddingLeft = 1;
-            this.chartCategory.BackgroundStyle.PaddingRight = 1;
-            this.chartCategory.BackgroundStyle.PaddingTop = 1;
-            this.chartCategory.ContainerControlProcessDialogKey = true;
-            this.chartCategory.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chartCategory.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
+            this.categoryPanel.BackgroundStyle.BackColor = System.Drawing.Color.White;
+            this.categoryPanel.BackgroundStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.categoryPanel.BackgroundStyle.BorderBottomWidth = 1;
+            this.categoryPanel.BackgroundStyle.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
+            this.categoryPanel.BackgroundStyle.BorderLeft = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.categoryPanel.BackgroundStyle.BorderLeftWidth = 1;
+            this.categoryPanel.BackgroundStyle.BorderRight = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.categoryPanel.BackgroundStyle.BorderRightWidth = 1;
+            this.categoryPanel.BackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.categoryPanel.BackgroundStyle.BorderTopWidth = 1;
+            this.categoryPanel.BackgroundStyle.Class = "";
+            this.categoryPanel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.categoryPanel.BackgroundStyle.PaddingBottom = 1;
+            this.categoryPanel.BackgroundStyle.PaddingLeft = 1;
+            this.categoryPanel.BackgroundStyle.PaddingRight = 1;
+            this.categoryPanel.BackgroundStyle.PaddingTop = 1;
+            this.categoryPanel.ContainerControlProcessDialogKey = true;
+            this.categoryPanel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.categoryPanel.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             // 
             // 
             // 
-            this.chartCategory.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
-            this.chartCategory.Location = new System.Drawing.Point(2, 5);
-            this.chartCategory.Name = "chartCategory";
-            this.chartCategory.Size = new System.Drawing.Size(177, 513);
-            this.chartCategory.TabIndex = 1;
-            this.chartCategory.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Form_ReturnPressed);
-            this.chartCategory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpacePressed);
-            this.chartCategory.KeyUp += new System.Windows.Forms.KeyEventHandler(this.SpaceReleased);
+            this.categoryPanel.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
+            this.categoryPanel.Location = new System.Drawing.Point(2, 5);
+            this.categoryPanel.Name = "categoryPanel";
+            this.categoryPanel.Size = new System.Drawing.Size(177, 513);
+            this.categoryPanel.TabIndex = 1;
+            this.categoryPanel.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.Form_ReturnPressed);
+            this.categoryPanel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpacePressed);
+            this.categoryPanel.KeyUp += new System.Windows.Forms.KeyEventHandler(this.SpaceReleased);
             // 
             // cmdCategories
             // 
@@ -403,7 +403,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             this.Controls.Add(this.panelPreview);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.templatePanel);
-            this.Controls.Add(this.chartCategory);
+            this.Controls.Add(this.categoryPanel);
             this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -414,8 +414,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select Template";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmSelectTemplate_FormClosed);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSelectTemplate_FormClosing);
+            this.Load += new System.EventHandler(this.frmSelectTemplate_Load);
             this.menuStripRCmenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelPreview)).EndInit();
             this.panelPreview.ResumeLayout(false);
@@ -426,7 +426,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 
         #endregion
 
-        private DevComponents.DotNetBar.ItemPanel chartCategory;
+        private DevComponents.DotNetBar.ItemPanel categoryPanel;
         private Command cmdCategories;
         private ItemPanel templatePanel;
 		private Command cmdTemplates;

@@ -42,7 +42,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             InitializeComponent();
             bFirstTime = true;
         }
-        private void Form1_Load(object sender, System.EventArgs e)
+        private void frmSelectTemplate_Load(object sender, System.EventArgs e)
         {
             // installPath must be filled before FillCategories, which builds every template and
             // support-file path from it.
@@ -57,19 +57,19 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         private bool FillCategories()
         {
             // Remove(0) drops the first item each time, so the loop runs until the panel is empty.
-            while (chartCategory.Items.Count > 0)
-                chartCategory.Items.Remove(0);
+            while (categoryPanel.Items.Count > 0)
+                categoryPanel.Items.Remove(0);
             LabelItem lblTemplates = new LabelItem("lblTemplates", "All Interactivities");
             lblTemplates.PaddingLeft = 10; lblTemplates.PaddingTop = 5; lblTemplates.PaddingBottom = 5;
             lblTemplates.BackColor = Color.FromArgb(221, 231, 238); lblTemplates.ForeColor = Color.FromArgb(0, 21, 110);
             lblTemplates.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
-            chartCategory.Items.Add(lblTemplates, 0);
+            categoryPanel.Items.Add(lblTemplates, 0);
             // A category button's CommandParameter is the plain category name.
             // cmdCategories_Executed switches on that name, so "Recent", "My Favourite" and
             // "Custom" must match the case labels exactly.
             ButtonItem bItemRecent = GetButtonItem("recentButton", "  Recent", null, eImagePosition.Top, "category", cmdCategories, "Recent", Size.Empty);
             bItemRecent.Checked = true;
-            chartCategory.Items.Add(bItemRecent, 1);
+            categoryPanel.Items.Add(bItemRecent, 1);
             if (Directory.Exists(Path.Combine(installPath, "Templates")))
             {
                 // A folder becomes a category only if IsTemplateFolder finds at least one template
@@ -79,13 +79,13 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     if (IsTemplateFolder(dir))
                     {
                         ButtonItem bItem = GetButtonItem(Path.GetFileName(dir).Trim(), "  " + Path.GetFileName(dir), null, eImagePosition.Top, "category", cmdCategories, Path.GetFileName(dir), Size.Empty);
-                        chartCategory.Items.Add(bItem);
+                        categoryPanel.Items.Add(bItem);
                     }
             }
             ButtonItem bItemMyFav = GetButtonItem("myFav", "  My Favourite", null, eImagePosition.Top, "category", cmdCategories, "My Favourite", Size.Empty);
-            chartCategory.Items.Add(bItemMyFav);
+            categoryPanel.Items.Add(bItemMyFav);
             ButtonItem bItemCustom = GetButtonItem("custom", "  Custom", null, eImagePosition.Top, "category", cmdCategories, "Custom", Size.Empty);
-            chartCategory.Items.Add(bItemCustom);
+            categoryPanel.Items.Add(bItemCustom);
             cmdCategories_Executed(bItemRecent, null);
             return true;
         }
@@ -157,7 +157,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         {
             (sender as BaseItem).Focus();
 
-            string parameter = ((sender as ICommandSource).CommandParameter).ToString();
+            string parameter = (sender as ICommandSource).CommandParameter.ToString();
             lblSelectedCategory.Text = parameter;
             while (templatePanel.Items.Count > 0)
             {
@@ -222,14 +222,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         // if there are none. The dialog therefore opens on a populated list.
                         if (bFirstTime)
                         {
-                            if (chartCategory.SelectedItems.Count == 1)
+                            if (categoryPanel.SelectedItems.Count == 1)
                             {
-                                int i = chartCategory.Items.IndexOf(chartCategory.SelectedItems[0]);
+                                int i = categoryPanel.Items.IndexOf(categoryPanel.SelectedItems[0]);
                                 i++;
-                                if (chartCategory.Items[i] != null)
+                                if (categoryPanel.Items[i] != null)
                                 {
-                                    ((ButtonItem)(chartCategory.Items[i])).Checked = true;
-                                    cmdCategories_Executed(chartCategory.Items[i], null);
+                                    ((ButtonItem)(categoryPanel.Items[i])).Checked = true;
+                                    cmdCategories_Executed(categoryPanel.Items[i], null);
                                 }
                             }
                             bFirstTime = false;
@@ -483,9 +483,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 sFlashPreview.Visible = false;
                 btnOK.Enabled = false;
 
-                foreach (ButtonItem index in templatePanel.Items)
+                foreach (ButtonItem button in templatePanel.Items)
                 {
-                    index.Checked = false;
+                    button.Checked = false;
                 }
 
                 SetMovieSwf(Path.Combine(Path.Combine(installPath, "SupportFiles"), "PreLoader.swf"));
@@ -499,11 +499,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         private void SpaceReleased(object sender, KeyEventArgs e)
         {
             // GetType() matches ItemPanel exactly, so subclasses of ItemPanel are ignored.
-            if (e.KeyData == Keys.Space && (sender).GetType() == typeof(ItemPanel))
+            if (e.KeyData == Keys.Space && sender.GetType() == typeof(ItemPanel))
             {
                 foreach (BaseItem item in ((ItemPanel)sender).Items)
                 {
-                    if ((item).GetType() == typeof(ButtonItem) && ((ButtonItem)(item)).IsMouseOver == true)
+                    if (item.GetType() == typeof(ButtonItem) && ((ButtonItem)(item)).IsMouseOver == true)
                     {
                         menuStripRCmenu.Enabled = true;
                         rTBPreview.Visible = true;
@@ -512,10 +512,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         btnOK.Enabled = true;
                         // The synthetic mouse event is placed at the item's centre. Example:
                         // bounds (10, 40, 150, 180) give (85, 130).
-                        int x = (item.Bounds).X + item.Bounds.Width / 2;
-                        int y = (item.Bounds).Y + item.Bounds.Height / 2;
+                        int x = item.Bounds.X + item.Bounds.Width / 2;
+                        int y = item.Bounds.Y + item.Bounds.Height / 2;
                         item.InternalMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-                        if ((ItemPanel)sender == chartCategory)
+                        if (sender == categoryPanel)
                             cmdCategories_Executed(item, null);
                         else
                             cmdTemplates_Executed(item, null);
@@ -531,17 +531,17 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         /// </summary>
         private void SpacePressed(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Space && ((sender).GetType() == typeof(ItemPanel)))
+            if (e.KeyData == Keys.Space && (sender.GetType() == typeof(ItemPanel)))
             {
                 foreach (BaseItem item in ((ItemPanel)sender).Items)
                 {
-                    if ((item).GetType() == typeof(ButtonItem) && ((ButtonItem)(item)).IsMouseOver == true)
+                    if (item.GetType() == typeof(ButtonItem) && ((ButtonItem)(item)).IsMouseOver == true)
                     {
                         // Clears any ignore flag left by Return so that this synthetic press is
                         // not dropped.
                         item._IgnoreClick = false;
-                        int x = (item.Bounds).X + item.Bounds.Width / 2;
-                        int y = (item.Bounds).Y + item.Bounds.Height / 2;
+                        int x = item.Bounds.X + item.Bounds.Width / 2;
+                        int y = item.Bounds.Y + item.Bounds.Height / 2;
                         item.InternalMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
                         break;
                     }
@@ -557,7 +557,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         {
             (sender as BaseItem).Focus();
 
-            string parameter = ((sender as ICommandSource).CommandParameter).ToString();
+            string parameter = (sender as ICommandSource).CommandParameter.ToString();
             foreach (BaseItem item in templatePanel.Items)
             {
                 if (item.Tooltip == parameter)
@@ -652,11 +652,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 m_sSelectedTemplate = string.Empty;
                 this.Close();
             }
-            else if (e.KeyCode == Keys.Return && (sender).GetType() == typeof(ItemPanel))
+            else if (e.KeyCode == Keys.Return && sender.GetType() == typeof(ItemPanel))
             {
                 foreach (BaseItem item in ((ItemPanel)sender).Items)
                 {
-                    if ((item).GetType() == typeof(ButtonItem) && ((ButtonItem)(item)).IsMouseOver == true)
+                    if (item.GetType() == typeof(ButtonItem) && ((ButtonItem)(item)).IsMouseOver == true)
                     {
                         // The flag makes that button ignore the click tied to this key press.
                         // item_MouseDown and SpacePressed clear it again.
@@ -680,7 +680,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         /// Only an OK close records the path in Recent. Cancel, Escape and the title-bar close
         /// leave the list unchanged.
         /// </summary>
-        private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        private void frmSelectTemplate_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
                 RecentTemplates.Add(m_sSelectedTemplate);
@@ -700,13 +700,13 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             }
             templatePanel.Dispose();
             // Stops at index 1, so the header label at index 0 is left in place.
-            for (int i = chartCategory.Items.Count - 1; i >= 1; i--)
+            for (int i = categoryPanel.Items.Count - 1; i >= 1; i--)
             {
-                BaseItem item = chartCategory.Items[i];
-                chartCategory.Items.Remove(item);
+                BaseItem item = categoryPanel.Items[i];
+                categoryPanel.Items.Remove(item);
                 item.Dispose();
             }
-            chartCategory.Dispose();
+            categoryPanel.Dispose();
             sFlashPreview.Dispose();
             lblSelectedCategory.Dispose();
             panelPreview.Dispose();
@@ -730,9 +730,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         /// </summary>
         private void toolBtnRCI_Click(object sender, EventArgs e)
         {
-            if (chartCategory.SelectedItems.Count == 1 && templatePanel.SelectedItems.Count == 1)
+            if (categoryPanel.SelectedItems.Count == 1 && templatePanel.SelectedItems.Count == 1)
             {
-                string parameter = chartCategory.SelectedItems[0].Text;
+                string parameter = categoryPanel.SelectedItems[0].Text;
                 switch (parameter)
                 {
                     case "  Recent":
@@ -803,9 +803,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         /// </summary>
         private void toolBtnRAI_Click(object sender, EventArgs e)
         {
-            if (chartCategory.SelectedItems.Count == 1 && templatePanel.SelectedItems.Count == 1)
+            if (categoryPanel.SelectedItems.Count == 1 && templatePanel.SelectedItems.Count == 1)
             {
-                string parameter = chartCategory.SelectedItems[0].Text;
+                string parameter = categoryPanel.SelectedItems[0].Text;
                 int i = 0;
                 switch (parameter)
                 {
@@ -978,7 +978,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         // Example: overflow 200 on 240x180 gives 200 * 180 / 240 = 150, and Y
                         // moves down (180 - 150) / 2 = 15.
                         Size nS = this.sFlashPreview.Size;
-                        float nRatio = (float)((float)nS.Height / (float)nS.Width);
+                        float nRatio = (float)nS.Height / nS.Width;
 
                         int nDif = this.nFlashSize.Width - this.nFlashWidth;
                         nDif = nDif * this.sFlashPreview.Height / this.sFlashPreview.Width;
@@ -994,7 +994,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                         // The top mask scales the offset by the original width, then by the change
                         // in aspect ratio after resizing.
                         nDif = this.nFlashY * nS.Width / this.nFlashWidth;
-                        nDif = (int)(nDif * ((float)this.sFlashPreview.Height / (float)this.sFlashPreview.Width / nRatio));
+                        nDif = (int)(nDif * ((float)this.sFlashPreview.Height / this.sFlashPreview.Width / nRatio));
 
                         int nWidth = this.sFlashPreview.Width;
 
