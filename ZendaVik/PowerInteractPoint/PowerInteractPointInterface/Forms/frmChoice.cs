@@ -62,14 +62,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 		}
 		for (int j = 0; j < items.Length; j++)
 		{
-			string text = items[j];
+			string path = items[j];
 			int buttonNumber = j + 1;
-			if (PIPOperations.ReadAndCheckFileExistance(text))
+			if (PIPOperations.ReadAndCheckFileExistance(path))
 			{
 				BaseItem baseItem = this.pnlRecent.Items["btnRI" + buttonNumber];
 				baseItem.Visible = true;
-				baseItem.Text = "      " + Path.GetFileNameWithoutExtension(text);
-				baseItem.Tooltip = text;
+				baseItem.Text = "      " + Path.GetFileNameWithoutExtension(path);
+				baseItem.Tooltip = path;
 				baseItem.CommandParameter = baseItem.Tooltip;
 			}
 		}
@@ -80,15 +80,15 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 	/// </summary>
 	private void appCommandRecent_Executed(object sender, EventArgs e)
 	{
-		string text = ((sender as ICommandSource).CommandParameter).ToString();
-		if (PIPOperations.ReadAndCheckFileExistance(text))
+		string parameter = (sender as ICommandSource).CommandParameter.ToString();
+		if (PIPOperations.ReadAndCheckFileExistance(parameter))
 		{
-			this.m_sInteractivity = text;
-			base.DialogResult = DialogResult.OK;
-			base.Close();
+			this.m_sInteractivity = parameter;
+			this.DialogResult = DialogResult.OK;
+			this.Close();
 			return;
 		}
-		RecentInteractivities.Remove(text);
+		RecentInteractivities.Remove(parameter);
 		((ButtonItem)sender).Visible = false;
 	}
 	/// <summary>
@@ -98,29 +98,28 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 	/// </summary>
 	private void appCommandCreateHelpExit_Executed(object sender, EventArgs e)
 	{
-		string text = ((sender as ICommandSource).CommandParameter).ToString();
-		switch (text)
+		string parameter = (sender as ICommandSource).CommandParameter.ToString();
+		switch (parameter)
 		{
 			case "New":
-				frmSelectTemplate frmSelectTemplate = new frmSelectTemplate();
-				base.Hide();
-				DialogResult dialogResult = frmSelectTemplate.ShowDialog();
-				if (dialogResult == DialogResult.OK)
+				frmSelectTemplate selectTemplate = new frmSelectTemplate();
+				this.Hide();
+				if (selectTemplate.ShowDialog() == DialogResult.OK)
 				{
-					this.m_sInteractivity = frmSelectTemplate.m_sSelectedTemplate;
-					frmSelectTemplate.Dispose();
-					frmSelectTemplate = null;
-					base.DialogResult = DialogResult.OK;
-					base.Close();
+					this.m_sInteractivity = selectTemplate.m_sSelectedTemplate;
+					selectTemplate.Dispose();
+					selectTemplate = null;
+					this.DialogResult = DialogResult.OK;
+					this.Close();
 					return;
 				}
-				frmSelectTemplate.Dispose();
+				selectTemplate.Dispose();
 				break;
 			case "Open":
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Filter = "PowerInteractPoint Files(*.dpf)|*.dpf";
 				openFileDialog.InitialDirectory = Common.GetValueOfBrowserXml("Open Interactivity");
-				base.Hide();
+				this.Hide();
 				if (openFileDialog.ShowDialog() == DialogResult.OK && PIPOperations.ReadAndCheckFileExistance(openFileDialog.FileName))
 				{
 					this.m_sInteractivity = openFileDialog.FileName;
@@ -129,8 +128,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 					Common.SetValueOfBrowserXml("Open Interactivity", Path.GetDirectoryName(this.m_sInteractivity));
 					openFileDialog.Dispose();
 					openFileDialog = null;
-					base.DialogResult = DialogResult.OK;
-					base.Close();
+					this.DialogResult = DialogResult.OK;
+					this.Close();
 					return;
 				}
 				openFileDialog.Dispose();
@@ -148,14 +147,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 				Process.Start("xdg-open", "http://www.vendor.example/powerpoint/technical_support.html");
 				return;
 			case "Exit":
-				base.DialogResult = DialogResult.Cancel;
-				base.Close();
+				this.DialogResult = DialogResult.Cancel;
+				this.Close();
 				return;
 			default:
 				return;
 		}
 		// Reached only after New or Open was cancelled or the chosen file failed the check.
-		base.Show();
+		this.Show();
 	}
 	/// <summary>
 	/// Any close other than an explicit OK, such as Alt+F4, reports Cancel, so m_sInteractivity is
@@ -163,9 +162,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 	/// </summary>
 	private void frmChoice_FormClosing(object sender, FormClosingEventArgs e)
 	{
-		if (base.DialogResult != DialogResult.OK)
+		if (this.DialogResult != DialogResult.OK)
 		{
-			base.DialogResult = DialogResult.Cancel;
+			this.DialogResult = DialogResult.Cancel;
 		}
 	}
 	/// <summary>
@@ -173,9 +172,9 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 	/// </summary>
 	private void frmChoice_Paint(object sender, PaintEventArgs e)
 	{
-		GraphicsPath graphicsPath = frmChoice.Create(0, 0, base.Width, base.Height, 20);
-		Region oldRegion = base.Region;
-		base.Region = new Region(graphicsPath);
+		GraphicsPath graphicsPath = CreateRoundedRectangle(0, 0, this.Width, this.Height, 20);
+		Region oldRegion = this.Region;
+		this.Region = new Region(graphicsPath);
 		graphicsPath.Dispose();
 		if (oldRegion != null) oldRegion.Dispose();
 	}
@@ -184,7 +183,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
 	/// 40, so the bottom-right arc's box starts at (right-40, bottom-40) and sweeps 0° to 90°, from
 	/// the right edge down to the bottom edge.
 	/// </summary>
-	public static GraphicsPath Create(int x, int y, int width, int height, int radius)
+	public static GraphicsPath CreateRoundedRectangle(int x, int y, int width, int height, int radius)
 	{
 		int right = x + width;
 		int bottom = y + height;

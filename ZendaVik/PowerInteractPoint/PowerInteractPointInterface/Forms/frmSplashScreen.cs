@@ -87,11 +87,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
         /// </summary>
         private void frmSplashScreen_Paint(object sender, PaintEventArgs e)
         {
-            GraphicsPath Path = new GraphicsPath();
-            Path.AddRectangle(new Rectangle(0, 0, this.Width, this.Height));
+            GraphicsPath path = new GraphicsPath();
+            path.AddRectangle(new Rectangle(0, 0, this.Width, this.Height));
             Region oldRegion = this.Region;
-            this.Region = new Region(Path);
-            Path.Dispose();
+            this.Region = new Region(path);
+            path.Dispose();
             if (oldRegion != null) oldRegion.Dispose();
         }
     }
