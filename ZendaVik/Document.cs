@@ -14,7 +14,7 @@ namespace ZendaVik {
 		protected XmlNode nextNode;
 		private XmlNodeList nodes;
 		private int nodecount;
-		private string arg;
+		private string fileName;
 
 		private string name, content;
 
@@ -22,11 +22,11 @@ namespace ZendaVik {
 		/// <summary>
 		/// Loads the settings XML and puts the cursor on its first child.
 		/// </summary>
-		public Document(string arg)
+		public Document(string fileName)
 		{
-			this.arg = arg;
+			this.fileName = fileName;
 			doc = new XmlDocument();
-			doc.Load(arg);
+			doc.Load(fileName);
 			nextNode = doc.FirstChild;
 		}
 
@@ -183,7 +183,7 @@ namespace ZendaVik {
 			// save the xml file
 			get
 			{
-				doc.Save(arg);
+				doc.Save(fileName);
 				return true;
 			}
 		}
@@ -193,7 +193,7 @@ namespace ZendaVik {
 		/// </summary>
 		public void GetContentFromProperty()
 		{
-			FileStream fs = File.OpenRead(arg);
+			FileStream fs = File.OpenRead(fileName);
 			byte[] myByte = new byte[fs.Length];
 			fs.Read(myByte, 0, (int)fs.Length);
 			ASCIIEncoding encoding = new ASCIIEncoding();

@@ -8,20 +8,20 @@ using System.Drawing;
 namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
 {
     /// <summary>
-    /// This reads and edits the settings XML at _arg through an XmlOperations cursor. Every method
-    /// opens its own cursor from the start of the file.
+    /// This reads and edits the settings XML at _propertyXmlFile through an XmlOperations cursor.
+    /// Every method opens its own cursor from the start of the file.
     /// </summary>
     public class Operations
     {
-        private string _arg;
+        private string _propertyXmlFile;
         private string _categories;
         /// <summary>
         /// _categories supplies the record key string, "A=x-B=y", used when FillPropertyGrid gets
         /// no filter.
         /// </summary>
-        public Operations(string arg, string categories)
+        public Operations(string propertyXmlFile, string categories)
         {
-            _arg = arg;
+            _propertyXmlFile = propertyXmlFile;
             _categories = categories;
         }
 
@@ -37,7 +37,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                 categoryList = categories.Split(',');
             }
 
-            XmlOperations doc = new XmlOperations(_arg);
+            XmlOperations doc = new XmlOperations(_propertyXmlFile);
             PropertyTable playerOptions = new PropertyTable();
 
             string val, required, subcats, subcat, info, subs;
@@ -283,11 +283,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
             int count = 0;
             int seperCount;
             int size = 0;
-            bool value1 = true;
-            bool value2 = true;
-            string title = "Name=Arial,Size=14,Unit=Point,GdiCharSet=1";
-            string colour = "a=255,r=0,g=0,b=0";
-            string align = "Left";
+            bool recordFound = true;
+            bool cleared = true;
+            string defaultFont = "Name=Arial,Size=14,Unit=Point,GdiCharSet=1";
+            string defaultColour = "a=255,r=0,g=0,b=0";
+            string defaultAlign = "Left";
             int num = 0;
 
             // Every '-' part of args must contain '='. The text after '=' goes to required and the
@@ -303,7 +303,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
 
             {
                 //take header from xml
-                XmlOperations doc = new XmlOperations(_arg);
+                XmlOperations doc = new XmlOperations(_propertyXmlFile);
                 while (subswitch != "category")
                 {
                     subswitch = doc.NodeItem;
@@ -331,8 +331,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                 // This steps the cursor back so that the NodeItem at the start of
                 // DeleteEmptyDatasFromXml lands on the first property again.
                 subswitch = doc.PrevNode;
-                value2 = DeleteEmptyDatasFromXml(doc, count, seperator, values);
-                if (value2 == false)
+                cleared = DeleteEmptyDatasFromXml(doc, count, seperator, values);
+                if (cleared == false)
                 {
                     subswitch = doc.NodeItem;
                     num = 0;
@@ -360,10 +360,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                         subswitch = subswitch.Substring(0, subswitch.LastIndexOf('-'));
                         if (subswitch == required)
                         {
-                            value1 = true;
+                            recordFound = true;
                             break;
                         }
-                        value1 = false;
+                        recordFound = false;
                         num = 0;
                         subswitch = string.Empty;
 
@@ -372,20 +372,20 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                 }
                 else
                 {
-                    value1 = false;
+                    recordFound = false;
                 }
                 // No record has these keys, so a new one is added. Key properties take their value
                 // from args, Font, Colour and List properties take the defaults above, and every
-                // other property gets an empty entry. When value2 is true the table was fully
+                // other property gets an empty entry. When cleared is true the table was fully
                 // cleared, so the value is set instead of appended. For example, "a;b" with
                 // separator ";" becomes "a;b;c" when appending "c".
-                if (value1 == false)
+                if (recordFound == false)
                 {
                     subswitch = doc.NodeItem;
 
-                    title = "Name=Arial,Size=14,Unit=Point,GdiCharSet=1";
-                    colour = "a=255,r=0,g=0,b=0";
-                    align = "Left";
+                    defaultFont = "Name=Arial,Size=14,Unit=Point,GdiCharSet=1";
+                    defaultColour = "a=255,r=0,g=0,b=0";
+                    defaultAlign = "Left";
 
                     while (subswitch == "property")
                     {
@@ -402,7 +402,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                 num++;
                             }
                             string[] tempvalue = required.Split('-');
-                            if (value2)
+                            if (cleared)
                             {
                                 doc.DefaultValue = tempvalue[num];
                             }
@@ -413,40 +413,40 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                         }
                         else if (doc.Values == "Font")
                         {
-                            if (value2)
+                            if (cleared)
                             {
-                                doc.DefaultValue = title;
+                                doc.DefaultValue = defaultFont;
                             }
                             else
                             {
-                                doc.DefaultValue = doc.DefaultValue + header.Split('-')[1] + title;
+                                doc.DefaultValue = doc.DefaultValue + header.Split('-')[1] + defaultFont;
                             }
                         }
                         else if (doc.Values == "Colour")
                         {
-                            if (value2)
+                            if (cleared)
                             {
-                                doc.DefaultValue = colour;
+                                doc.DefaultValue = defaultColour;
                             }
                             else
                             {
-                                doc.DefaultValue = doc.DefaultValue + header.Split('-')[1] + colour;
+                                doc.DefaultValue = doc.DefaultValue + header.Split('-')[1] + defaultColour;
                             }
                         }
                         else if (doc.Values.Contains("List"))
                         {
-                            if (value2)
+                            if (cleared)
                             {
-                                doc.DefaultValue = align;
+                                doc.DefaultValue = defaultAlign;
                             }
                             else
                             {
-                                doc.DefaultValue = doc.DefaultValue + header.Split('-')[1] + align;
+                                doc.DefaultValue = doc.DefaultValue + header.Split('-')[1] + defaultAlign;
                             }
                         }
                         else
                         {
-                            if (value2 == false)
+                            if (cleared == false)
                             {
                                 doc.DefaultValue = doc.DefaultValue + header.Split('-')[1];
                             }
@@ -456,10 +456,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                 }
                 // The file is saved and reopened so that the arrays below are built from the
                 // records as they are now stored, including any record appended above.
-                value2 = doc.Save;
+                cleared = doc.Save;
                 doc = null;
 
-                doc = new XmlOperations(_arg);
+                doc = new XmlOperations(_propertyXmlFile);
                 subswitch = doc.NodeItem;
                 while (subswitch != "category")
                 {
@@ -538,7 +538,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
             int ivalue, avalue, inum, num;
             string value = val.ToString();
 
-            XmlOperations xml = new XmlOperations(_arg);
+            XmlOperations xml = new XmlOperations(_propertyXmlFile);
 
             lastSubPath = path.Substring(path.LastIndexOf('.') + 1);
             while (line != "category")
@@ -713,7 +713,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     for (ivalue = 0; ivalue < len; ivalue++)
                     {
                         char c = value[ivalue];
-                        if (c > 57 || c < 48)
+                        if (c > '9' || c < '0')
                         {
                             System.Windows.Forms.MessageBox.Show("Unable to process a string. Use only number values.", "Properties Window", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             value = oldValue;
@@ -743,7 +743,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     for (inum = 0; inum < len; inum++)
                     {
                         char c = value[inum];
-                        if (c > 57 || c < 48)
+                        if (c > '9' || c < '0')
                         {
                             System.Windows.Forms.MessageBox.Show("Unable to process a string. Use only number values.", "Properties Window", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             value = oldValue;
@@ -889,7 +889,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         /// </summary>
         public bool SaveToXml(string name, string value)
         {
-            XmlOperations doc = new XmlOperations(_arg);
+            XmlOperations doc = new XmlOperations(_propertyXmlFile);
             string subcat = string.Empty;
 
             while (subcat != "category")
@@ -935,10 +935,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         /// </summary>
         public bool ChangeFilePathTo(string destPath, string sourcePath)
         {
-            StreamReader srd = File.OpenText(_arg);
+            StreamReader srd = File.OpenText(_propertyXmlFile);
             string readstr = srd.ReadToEnd();
             srd.Close();
-            StreamWriter swrt = File.CreateText(_arg);
+            StreamWriter swrt = File.CreateText(_propertyXmlFile);
 
             swrt.Write(readstr.Replace(sourcePath, destPath));
             swrt.Close();
@@ -952,7 +952,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         public Size GetSizeOfFlash()
         {
             Size outval = new Size(0, 0);
-            XmlOperations doc = new XmlOperations(_arg);
+            XmlOperations doc = new XmlOperations(_propertyXmlFile);
             string val = string.Empty;
 
             while (val != "category")
@@ -1027,7 +1027,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         /// </summary>
         public int GetLocationOfFlash()
         {
-            XmlOperations doc = new XmlOperations(_arg);
+            XmlOperations doc = new XmlOperations(_propertyXmlFile);
             string val = string.Empty;
 
             while (val != "category")
@@ -1078,7 +1078,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         {
             string header = string.Empty;
 
-            XmlOperations doc = new XmlOperations(_arg);
+            XmlOperations doc = new XmlOperations(_propertyXmlFile);
             while (header != "category")
             {
                 header = doc.NodeItem;
@@ -1218,14 +1218,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     prop = new GridProperty(name, typeof(BooleanEditor), category, description, defaultvalue, typeof(BooleanEditor), typeof(ListConverter));
                     break;
                 case "Colour":
-                    string val;
-                    val = GetColor(defaultvalue.ToString());
-                    prop = new GridProperty(name, "System.String", category, description, val, typeof(ColorEditor), typeof(System.Drawing.Design.UITypeEditor));
+                    prop = new GridProperty(name, "System.String", category, description, GetColor(defaultvalue.ToString()), typeof(ColorEditor), typeof(System.Drawing.Design.UITypeEditor));
                     break;
                 case "Font":
-                    string value;
-                    value = GetFont(defaultvalue.ToString());
-                    prop = new GridProperty(name, typeof(FontEditor), category, description, value, typeof(FontEditor), typeof(System.Drawing.Design.UITypeEditor));
+                    prop = new GridProperty(name, typeof(FontEditor), category, description, GetFont(defaultvalue.ToString()), typeof(FontEditor), typeof(System.Drawing.Design.UITypeEditor));
                     break;
                 case "Size":
                     prop = new GridProperty(name, typeof(Size), category, description, defaultvalue);
@@ -1278,15 +1274,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     item = new SubItem(name, typeof(BooleanEditor), description, defaultvalue, typeof(BooleanEditor), typeof(ListConverter));
                     break;
                 case "Colour":
-                    string val;
-                    val = GetColor(defaultvalue.ToString());
                     item = new SubItem(name, "System.String", description,
-                                                    val, typeof(ColorEditor), typeof(System.Drawing.Design.UITypeEditor));
+                                                    GetColor(defaultvalue.ToString()), typeof(ColorEditor), typeof(System.Drawing.Design.UITypeEditor));
                     break;
                 case "Font":
-                    string value;
-                    value = GetFont(defaultvalue.ToString());
-                    item = new SubItem(name, typeof(FontEditor), description, value, typeof(FontEditor), typeof(System.Drawing.Design.UITypeEditor));
+                    item = new SubItem(name, typeof(FontEditor), description, GetFont(defaultvalue.ToString()), typeof(FontEditor), typeof(System.Drawing.Design.UITypeEditor));
                     break;
                 case "Size":
                     item = new SubItem(name, typeof(Size), description, defaultvalue);
@@ -1336,13 +1328,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     selected = false;
                 }
                 list.Items.Add(new CustomItem(Guid.NewGuid(), s, selected));
-                s = data.Substring(num + 1);
-                data = s;
+                data = data.Substring(num + 1);
                 num = data.IndexOf(',');
             }
 
-            string s1 = data;
-            if (s1 == value)
+            if (data == value)
             {
                 selected = true;
             }
@@ -1350,7 +1340,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
             {
                 selected = false;
             }
-            list.Items.Add(new CustomItem(Guid.NewGuid(), s1, selected));
+            list.Items.Add(new CustomItem(Guid.NewGuid(), data, selected));
 
             if (temp.Contains("PropertyTable"))
             {
@@ -1555,7 +1545,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                         for (int i = 0; i < len; i++)
                         {
                             char c = tep[i];
-                            if (c > 47 && c < 58)
+                            if (c >= '0' && c <= '9')
                             {
                                 num = num * 10 + int.Parse(c.ToString());
                             }
@@ -1644,11 +1634,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
 
             string retString;
             string color = String.Empty;
-            // Only KnownColor values from 27 to 167 are tried, and the first with the same ARGB
-            // wins.
-            for (int count = 27; count < 168; count++)
+            // Only the KnownColor values from Transparent to YellowGreen are tried, and the first
+            // with the same ARGB wins.
+            for (KnownColor knwnClr = KnownColor.Transparent; knwnClr <= KnownColor.YellowGreen; knwnClr++)
             {
-                KnownColor knwnClr = (KnownColor)count;
                 if (Color.FromName(knwnClr.ToString()).ToArgb() == clr.ToArgb())
                 {
                     color = knwnClr.ToString();
@@ -1738,11 +1727,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         //This function deletes the entire blank datas which we
         // got from the left side top grid or from the default
         // from xml files
-        private bool DeleteEmptyDatasFromXml(XmlOperations optrs, int nCount, string[] seperator, string Names)
+        private bool DeleteEmptyDatasFromXml(XmlOperations doc, int nCount, string[] seperator, string Names)
         {
             string[][] values = new string[nCount][];
             string[] strValue = new string[nCount];
-            string temp = optrs.NodeItem;
+            string temp = doc.NodeItem;
             bool found = false;
             bool found1 = false;
 
@@ -1750,11 +1739,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
             int num = 0;
             while (temp == "property")
             {
-                if (Names.Contains(optrs.Name))
+                if (Names.Contains(doc.Name))
                 {
                     foreach (string s in Names.Split(new char[1] { '-' }))
                     {
-                        if (s == optrs.Name)
+                        if (s == doc.Name)
                         {
                             found1 = true;
                             break;
@@ -1767,24 +1756,24 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     found1 = false;
                 }
 
-                foreach (string s in optrs.DefaultValue.Split(seperator, StringSplitOptions.None))
+                foreach (string s in doc.DefaultValue.Split(seperator, StringSplitOptions.None))
                 {
                     if (found1 == false && s.Length > 0)
                     {
-                        if (optrs.Values == "String" || optrs.Values == "Region")
+                        if (doc.Values == "String" || doc.Values == "Region")
                         {
                             found = true;
                         }
                     }
                 }
 
-                values[nCount++] = optrs.DefaultValue.Split(seperator, StringSplitOptions.None);
-                temp = optrs.NodeItem;
+                values[nCount++] = doc.DefaultValue.Split(seperator, StringSplitOptions.None);
+                temp = doc.NodeItem;
             }
 
             // this is the second round and we add the final values we
             // had got.row will be deleted is value is not "present"
-            temp = optrs.PrevNode;
+            temp = doc.PrevNode;
             // A record column is removed from every property only when all String and Region
             // properties not named in Names are empty at that column. The first non-empty one sets
             // found1, which keeps found false for the rest of that column. num is not advanced
@@ -1797,7 +1786,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     return false;
                 }
 
-                temp = optrs.NodeItem;
+                temp = doc.NodeItem;
                 num = 0;
                 for (int i = 0; i < values[0].Length; i++)
                 {
@@ -1805,11 +1794,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     found1 = false;
                     while (temp == "property")
                     {
-                        if (optrs.Values == "String" || optrs.Values == "Region")
+                        if (doc.Values == "String" || doc.Values == "Region")
                         {
-                            if (!Names.Contains(optrs.Name))
+                            if (!Names.Contains(doc.Name))
                             {
-                                strValue = optrs.DefaultValue.Split(seperator, StringSplitOptions.None);
+                                strValue = doc.DefaultValue.Split(seperator, StringSplitOptions.None);
                                 if (strValue[num] == string.Empty && found1 == false)
                                 {
                                     found = true;
@@ -1821,20 +1810,20 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                 }
                             }
                         }
-                        temp = optrs.NodeItem;
+                        temp = doc.NodeItem;
                     }
 
                     if (found == true)
                     {
-                        temp = optrs.PrevNode;
-                        temp = optrs.NodeItem;
+                        temp = doc.PrevNode;
+                        temp = doc.NodeItem;
                         while (temp == "property")
                         {
-                            strValue = optrs.DefaultValue.Split(seperator, StringSplitOptions.None);
-                            optrs.DefaultValue = string.Empty;
+                            strValue = doc.DefaultValue.Split(seperator, StringSplitOptions.None);
+                            doc.DefaultValue = string.Empty;
                             if (strValue.Length == 1)
                             {
-                                optrs.DefaultValue = string.Empty;
+                                doc.DefaultValue = string.Empty;
                             }
                             else
                             {
@@ -1842,34 +1831,34 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                 {
                                     if (i1 != num)
                                     {
-                                        optrs.DefaultValue = optrs.DefaultValue + strValue[i1] + seperator[0];
+                                        doc.DefaultValue = doc.DefaultValue + strValue[i1] + seperator[0];
                                     }
                                 }
-                                optrs.DefaultValue = optrs.DefaultValue.Substring(0, optrs.DefaultValue.LastIndexOf(seperator[0]));
+                                doc.DefaultValue = doc.DefaultValue.Substring(0, doc.DefaultValue.LastIndexOf(seperator[0]));
                             }
-                            temp = optrs.NodeItem;
+                            temp = doc.NodeItem;
                         }
                     }
                     else
                     {
                         num++;
                     }
-                    temp = optrs.PrevNode;
-                    temp = optrs.NodeItem;
+                    temp = doc.PrevNode;
+                    temp = doc.NodeItem;
                 }
-                temp = optrs.ParentNode;
+                temp = doc.ParentNode;
                 return false;
             }
             // No String or Region value outside Names has any content, so every property is
             // emptied and true tells the caller to set values rather than append them.
-            temp = optrs.NodeItem;
+            temp = doc.NodeItem;
             while (temp == "property")
             {
-                optrs.DefaultValue = string.Empty;
-                temp = optrs.NodeItem;
+                doc.DefaultValue = string.Empty;
+                temp = doc.NodeItem;
             }
 
-            temp = optrs.PrevNode;
+            temp = doc.PrevNode;
             return true;
         }
     }

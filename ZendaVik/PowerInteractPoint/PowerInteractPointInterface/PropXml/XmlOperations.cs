@@ -9,7 +9,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
     /// </summary>
     public class XmlOperations : Document
     {
-        public XmlOperations(string arg) : base(arg)
+        public XmlOperations(string fileName) : base(fileName)
         {
         }
 

@@ -41,18 +41,18 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
             else
             {
                 // Expects at least three comma-separated parts, and unparsable parts become 0. The
-                // three go to FromArgb(red, green, blue) in that order, whatever the local names
-                // say; the four-part form alpha,red,green,blue drops its alpha first. A part
-                // outside 0 to 255 makes FromArgb throw.
+                // three go to FromArgb(red, green, blue) in that order; the four-part form
+                // alpha,red,green,blue drops its alpha first. A part outside 0 to 255 makes
+                // FromArgb throw.
                 string tmpColor = pValue.ToString();
                 tmpColor = tmpColor.Trim();
-                string[] _color = tmpColor.Split(new string[] { KEY_COMMA }, StringSplitOptions.RemoveEmptyEntries);
-                if (_color.Length == 4) _color = new string[] { _color[1], _color[2], _color[3] };
-                int alpha = 0, red = 0, green = 0;
-                int.TryParse(_color[0], out alpha);
-                int.TryParse(_color[1], out red);
-                int.TryParse(_color[2], out green);
-                control.Color = Color.FromArgb(alpha, red, green);
+                string[] parts = tmpColor.Split(new string[] { KEY_COMMA }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 4) parts = new string[] { parts[1], parts[2], parts[3] };
+                int red = 0, green = 0, blue = 0;
+                int.TryParse(parts[0], out red);
+                int.TryParse(parts[1], out green);
+                int.TryParse(parts[2], out blue);
+                control.Color = Color.FromArgb(red, green, blue);
             }
             control.FullOpen = true;
             //call the dialog

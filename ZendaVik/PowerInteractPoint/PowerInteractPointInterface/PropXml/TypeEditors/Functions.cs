@@ -242,10 +242,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 		{
 			// Extensions are tried in this order and the first existing file wins. If none exists,
 			// the path is returned unchanged.
-			string[] ttt = "*.jpg;*.jpeg;*.png;*.gif".Split(';');
-			foreach (string t in ttt)
+			string[] patterns = "*.jpg;*.jpeg;*.png;*.gif".Split(';');
+			foreach (string pattern in patterns)
 			{
-				string extension = Path.GetExtension(t);
+				string extension = Path.GetExtension(pattern);
 				if (File.Exists(file + extension))
 				{
 					file += extension;
@@ -286,7 +286,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEd
 			}
 
 			Bitmap bitmap = new Bitmap(destWidth, destHeight);
-			Graphics g = Graphics.FromImage((Image)bitmap);
+			Graphics g = Graphics.FromImage(bitmap);
 			g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 			g.DrawImage(imgToResize, 0, 0, destWidth, destHeight);
 			g.Dispose();
