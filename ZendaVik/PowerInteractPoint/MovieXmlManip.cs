@@ -31,7 +31,7 @@ namespace ZendaVik.PowerInteractPoint
 			string strPattern = @"\%[a-z-0-9-A-Z-\w\[\]\:]+%";
 			string strResult = "";
 			string stmp = "";
-			bool bColor = false;
+			bool bLayer = false;
 			Document pDoc = new Document(strPropertyXmlPath);
 			pDoc.GetContentFromProperty();
 
@@ -42,7 +42,7 @@ namespace ZendaVik.PowerInteractPoint
 				strPattern = myMatch.Value;
 				strResult = strPattern.Remove(0, 1);
 				strResult = strResult.Remove(strResult.Length - 1, 1);
-				bColor = false;
+				bLayer = false;
 				if(strResult.Contains("_"))
 				{
 					stmp = strResult;
@@ -54,11 +54,11 @@ namespace ZendaVik.PowerInteractPoint
 					intLength = strResult.IndexOf("_");
 					int k = strResult.Length - intLength;
 					strResult = strResult.Remove(intLength, k);
-					bColor = true;
+					bLayer = true;
 					string strTemp = pDoc.GetDefaultValueFromID(strResult);
 					if (strResult!="" && strResult != ".*")
 					{
-						if(bColor
+						if(bLayer
 							&& strTemp == "true"
 							&& strContent.Contains(stmp))
 						{
@@ -220,9 +220,9 @@ namespace ZendaVik.PowerInteractPoint
 		{
 			if(strFlashMovieTargetPath == "" || m_strMovieXmlTergetPath == "")
 				return false;
-			ZendaVik.Utils.FlashConverter.XMLToFlashConverter cConvertThread = new ZendaVik.Utils.FlashConverter.XMLToFlashConverter();
-			cConvertThread.SetFileNames(m_strMovieXmlTergetPath, strFlashMovieTargetPath);
-			cConvertThread.StartConversion();
+			ZendaVik.Utils.FlashConverter.XMLToFlashConverter converter = new ZendaVik.Utils.FlashConverter.XMLToFlashConverter();
+			converter.SetFileNames(m_strMovieXmlTergetPath, strFlashMovieTargetPath);
+			converter.StartConversion();
 			return true;
 		}
 
@@ -254,17 +254,17 @@ namespace ZendaVik.PowerInteractPoint
 				if (node.Name == "TextEdit")
 				{
 					xmlDocumentSub.LoadDocumentXML(node.OuterXml);
-					XmlNode nodesss =  xmlDocumentSub.GetNode("Font");
+					XmlNode fontNode =  xmlDocumentSub.GetNode("Font");
 
 					Utils.XML.XMLDocReader xmlDocumentSub1 = new Utils.XML.XMLDocReader();
 					XmlNode nodeName = null;
 					string strBold = "";
 					string strItalic = "";
-					xmlDocumentSub1.LoadDocumentXML(nodesss.OuterXml);
+					xmlDocumentSub1.LoadDocumentXML(fontNode.OuterXml);
 					nodeName = xmlDocumentSub1.GetNode("Name");
 					if(!strFontName.Contains(nodeName.InnerText))
 					{
-						string strXml = nodesss.OuterXml;
+						string strXml = fontNode.OuterXml;
 						if(strXml.Contains("bold=\"true\""))
 						{
 							strBold = "\"true\"";
@@ -298,7 +298,7 @@ namespace ZendaVik.PowerInteractPoint
 					}
 					else
 					{
-						string strXml = nodesss.OuterXml;
+						string strXml = fontNode.OuterXml;
 
 						XmlNode nodeContent = xmlDocumentSub.GetNode("Content");
 						if(nodeContent != null)

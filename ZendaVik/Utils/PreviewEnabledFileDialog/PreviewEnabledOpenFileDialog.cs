@@ -319,7 +319,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
                 // fDeleteOld is false because the block was just allocated and holds no earlier
                 // structure to free.
                 Marshal.StructureToPtr(lvi, lvi_ptr, false);
-                NativeMethods.SendMessage(hListView, 4141u, new IntPtr(index), lvi_ptr);
+                NativeMethods.SendMessage(hListView, NativeMethods.LVM_GETITEMTEXT, new IntPtr(index), lvi_ptr);
                 lvi = (LVITEM)Marshal.PtrToStructure(lvi_ptr, typeof(LVITEM));
                 sChildWindowText = lvi.pszText;
                 Marshal.DestroyStructure(lvi_ptr, typeof(LVITEM));

@@ -76,7 +76,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PIPConstants
         public const string Publish = "Publish";
         public const string XmlCategory = "category";
         public const string GridView = "gridView";
-        public const string TempPath1 = "Drop.tmp";
+        public const string DropFile = "Drop.tmp";
         public const string MovieXml = "MovieXml";
         public const string ShowMenu = "showmenu";
         public const string XmlProperty = "property";
@@ -111,11 +111,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PIPConstants
         public const string FavouriteFile = "Favorite.xml";
         public const string ResearchXml = "Research.xml";
         public const string ShowPreview = "Show Preview";
-        public const string TempPath2 = "DropText.tmp";
+        public const string DropTextFile = "DropText.tmp";
         public const string ResizeImage = "Resize Image";
         public const string InstallPathValueName = "InstallFolder";
         public const string TableName = "PropertyTable";
-        public const string AllTemp = "All Interactivities";
+        public const string AllInteractivities = "All Interactivities";
         public const string SystemString = "System.String";
         public const string PreLoader = "PreLoader";
         public const string PreLoaderSwf = "PreLoader.swf";
@@ -126,7 +126,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PIPConstants
         public const string SetProperties = "Set Properties";
         public const string GdiVerticalFont = "GdiVerticalFont";
         public const string RowHeight = "cachedRowHeight";
-        public const string TempPath3 = "DropDownText.tmp";
+        public const string DropDownTextFile = "DropDownText.tmp";
         public const string PropertyGridView = "PropertyGridView";
         /// <summary>
         /// The "(Trial)" caption text and TrialVersion are set separately. Changing one does not

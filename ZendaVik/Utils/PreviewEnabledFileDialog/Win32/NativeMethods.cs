@@ -10,6 +10,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog.Win32
     {
         public const uint LVM_GETITEMCOUNT = 0x1004;
         public const uint LVM_GETITEMSTATE = 0x102C;
+        public const uint LVM_GETITEMTEXT = 0x102D;
         public const int LVIS_SELECTED = 0x0002;
         public const uint LVIF_TEXT = 0x0001;
 
