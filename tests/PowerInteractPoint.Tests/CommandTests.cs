@@ -9,7 +9,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Properties
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>Job 6: the commands the preview movie sends to the editor.</summary>
+    /// <summary>The commands the preview movie sends to the editor.</summary>
     public class CommandTests : IDisposable
     {
         private readonly frmEditorForm editor;

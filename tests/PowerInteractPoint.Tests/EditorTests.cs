@@ -24,7 +24,6 @@ namespace PowerInteractPoint.Tests
             return editor;
         }
 
-        // Job 1
         [Fact]
         public void Start_WithDpf_OpensItInTheEditor()
         {
@@ -58,7 +57,6 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Job 2
         [Fact]
         public void StartPage_ListsRecentItemsAndRunsItsButtons()
         {
@@ -82,7 +80,6 @@ namespace PowerInteractPoint.Tests
             Ui.Pump(() => !editor.Visible);
         }
 
-        // Job 4
         [Fact]
         public void Open_FromTheStartPageAndTheOpenDialog_AndARecentEntryWhoseFilesAreGoneIsDropped()
         {
@@ -106,7 +103,7 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Jobs 4 and 7 as a user does them: the File button's menu (a recent entry, Exit) and Save As
+        // Opening and saving as a user does them: the File button's menu (a recent entry, Exit) and Save As
         // from the quick access toolbar and from the ribbon
         [Fact]
         public void FileMenu_OpensARecentEntryAndExits_AndSaveAsWorksFromTheToolbarAndTheRibbon()
@@ -128,7 +125,6 @@ namespace PowerInteractPoint.Tests
             Assert.Empty(Ui.Failures);
         }
 
-        // Job 7
         [Fact]
         public void SaveAs_SavesIntoAFolderNamedAfterTheDpf_AndSaveKeepsLaterEdits()
         {
@@ -171,7 +167,6 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Job 8
         [Fact]
         public void ShowPreview_OpensTheLargePreviewAtTheOtherSettingsSize_AndRestoresTheMovie()
         {
@@ -195,7 +190,6 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Job 10
         [Fact]
         public void F11_TogglesFullScreen()
         {
@@ -220,7 +214,6 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Job 11
         [Fact]
         public void WindowStyle_IsAppliedKeptForOtherFormsAndTintedByTheColourPicker()
         {
@@ -254,7 +247,6 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Job 12
         [Fact]
         public void About_AndTheHelpButtons()
         {
@@ -273,7 +265,6 @@ namespace PowerInteractPoint.Tests
             Ui.Close(editor);
         }
 
-        // Job 15
         [Fact]
         public void Close_AsksToSaveRemovesTheWorkingFolderAndKeepsTheQuickAccessLayout()
         {

@@ -12,7 +12,7 @@ using ZendaVik.Utils.PreviewEnabledFileDialog;
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>Job 13: a file chosen for a property through the preview dialog.</summary>
+    /// <summary>A file chosen for a property through the preview dialog.</summary>
     public class FileChooserTests : IDisposable
     {
         private readonly frmEditorForm editor;

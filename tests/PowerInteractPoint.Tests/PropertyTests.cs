@@ -12,7 +12,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.TypeEditor
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>Job 5: every property type edited in the full property grid.</summary>
+    /// <summary>Every property type edited in the full property grid.</summary>
     public class PropertyTests : IDisposable
     {
         private readonly frmEditorForm editor;

@@ -6,7 +6,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms;
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>Job 9: publishing fills the movie XML with the values and converts it.</summary>
+    /// <summary>Publishing fills the movie XML with the values and converts it.</summary>
     public class PublishTests
     {
         public PublishTests() { Ui.Reset(); }

@@ -11,7 +11,7 @@ using ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml.Shared;
 
 namespace PowerInteractPoint.Tests
 {
-    /// <summary>The rules the jobs rest on: the XML cursor, the .dpf (INI) file, the grid tables,
+    /// <summary>The rules the editor rests on: the XML cursor, the .dpf (INI) file, the grid tables,
     /// the browse settings.</summary>
     public class RuleTests
     {
