@@ -86,7 +86,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                     {
                         // The owner is detached before it is closed, because closing an owner form
                         // also closes the forms it owns, and that would close this editor.
-                        Form frmMain = this.Owner as Form;
+                        Form frmMain = this.Owner;
                         this.Owner = null;
                         frmMain.Close();
 
@@ -457,7 +457,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
                 }
                 // After a standalone publish the editor movie is reloaded and editing is
                 // re-enabled.
-                sFlashEditor.Movie = sMovie.ToString();
+                sFlashEditor.Movie = sMovie;
 
                 this.propertiesTabControl.Enabled = true;
                 this.editorControl.Enabled = true;

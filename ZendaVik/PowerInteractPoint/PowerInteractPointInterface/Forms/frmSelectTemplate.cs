@@ -62,7 +62,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.Forms
             LabelItem lblTemplates = new LabelItem("lblTemplates", "All Interactivities");
             lblTemplates.PaddingLeft = 10; lblTemplates.PaddingTop = 5; lblTemplates.PaddingBottom = 5;
             lblTemplates.BackColor = Color.FromArgb(221, 231, 238); lblTemplates.ForeColor = Color.FromArgb(0, 21, 110);
-            lblTemplates.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((System.Byte)(0)));
+            lblTemplates.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             categoryPanel.Items.Add(lblTemplates, 0);
             // A category button's CommandParameter is the plain category name.
             // cmdCategories_Executed switches on that name, so "Recent", "My Favourite" and
