@@ -38,14 +38,14 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
             }
 
             XmlOperations doc = new XmlOperations(_propertyXmlFile);
-            PropertyTable playerOptions = new PropertyTable();
+            PropertyTable table = new PropertyTable();
 
-            string val, required, subcats, subcat, info, subs;
+            string val, required, subcats, type, categoryLabel, subs;
             val = string.Empty;
-            info = string.Empty;
+            categoryLabel = string.Empty;
             required = string.Empty;
             subcats = string.Empty;
-            subcat = string.Empty;
+            type = string.Empty;
             subs = string.Empty;
             object col = null;
             GridProperty prop;
@@ -96,7 +96,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                     count++;
                                     // The grid category label is numbered on from the caller's
                                     // count, e.g. "1.Cat".
-                                    info = count + "." + subcats;
+                                    categoryLabel = count + "." + subcats;
                                     if (categories != null)
                                     {
                                         // The matched entry is removed together with one adjoining
@@ -147,10 +147,10 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                 val = _categories;
                             }
                             count++;
-                            PropertyTable playerOption = FillCategoryGrid(ref val, count);
-                            for (int k = 0; k < playerOption.Properties.Count; k++)
+                            PropertyTable recordTable = FillCategoryGrid(ref val, count);
+                            for (int k = 0; k < recordTable.Properties.Count; k++)
                             {
-                                playerOptions.Properties.Add(playerOption.Properties[k]);
+                                table.Properties.Add(recordTable.Properties[k]);
                             }
                             val = string.Empty;
                         }
@@ -164,26 +164,26 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                 {
                     if (doc.Show)
                     {
-                        subcat = doc.Type;
+                        type = doc.Type;
                         // Count and Number are edited as plain strings, and ListSelect as a List.
-                        if (subcat == "Count" || subcat == "Number")
+                        if (type == "Count" || type == "Number")
                         {
-                            subcat = "String";
+                            type = "String";
                         }
-                        if (subcat == "ListSelect")
+                        if (type == "ListSelect")
                         {
-                            subcat = "List";
+                            type = "List";
                         }
-                        prop = GetProperty(subcat, doc.Name, info, doc.Description, doc.DefaultValue);
-                        playerOptions.Properties.Add(prop);
-                        if (subcat == "List")
+                        prop = GetProperty(type, doc.Name, categoryLabel, doc.Description, doc.DefaultValue);
+                        table.Properties.Add(prop);
+                        if (type == "List")
                         {
                             // FillList stores the choices under the property name, and then the
                             // default is set again on the property just added.
-                            FillList(doc.Values, doc.Name, doc.DefaultValue, playerOptions);
-                            playerOptions.Properties[playerOptions.Properties.Count - 1].DefaultValue = doc.DefaultValue;
+                            FillList(doc.Values, doc.Name, doc.DefaultValue, table);
+                            table.Properties[table.Properties.Count - 1].DefaultValue = doc.DefaultValue;
                         }
-                        else if (subcat == "Bool")
+                        else if (type == "Bool")
                         {
                             string tvalue;
                             // An empty Bool default counts as true.
@@ -195,8 +195,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                             {
                                 tvalue = "false";
                             }
-                            FillList("true,false", doc.Name, tvalue, playerOptions);
-                            playerOptions.Properties[playerOptions.Properties.Count - 1].DefaultValue = tvalue;
+                            FillList("true,false", doc.Name, tvalue, table);
+                            table.Properties[table.Properties.Count - 1].DefaultValue = tvalue;
                         }
                     }
                     val = doc.NodeItem;
@@ -214,8 +214,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                             required = doc.Description;
                             val = doc.NodeItem;
                             col = GetValue(doc, val, subs);
-                            prop = GetProperty("Collection", subcats, info, required, col);
-                            playerOptions.Properties.Add(prop);
+                            prop = GetProperty("Collection", subcats, categoryLabel, required, col);
+                            table.Properties.Add(prop);
                             val = doc.NodeItem;
                         }
                         else
@@ -238,8 +238,8 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                                 // subcategory of S1 loads. For example, "S1.S2" passes "S2." and
                                 // "S1" passes "".
                                 col = GetValue(doc, val, subs.IndexOf('.') > 0 ? subs.Substring(subs.IndexOf('.') + 1) + "." : string.Empty);
-                                prop = GetProperty("Collection", subcats, info, required, col);
-                                playerOptions.Properties.Add(prop);
+                                prop = GetProperty("Collection", subcats, categoryLabel, required, col);
+                                table.Properties.Add(prop);
                                 val = string.Empty;
                             }
                             else
@@ -258,7 +258,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     val = doc.NodeItem;
                 }
             }
-            return playerOptions;
+            return table;
         }
 
         /// <summary>
@@ -1659,7 +1659,7 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
         private PropertyTable GetProperties(string category, string[] subcategories, string[][] subcats, string[] name, string[] type, string[] description, string[][] defaultvalue, string subs, int number)
         {
             GridProperty prop = new GridProperty(string.Empty, string.Empty);
-            PropertyTable playerOption = new PropertyTable();
+            PropertyTable table = new PropertyTable();
 
             for (int i = 0; i < subcategories.Length; i++)
             {
@@ -1676,11 +1676,11 @@ namespace ZendaVik.PowerInteractPoint.PowerInteractPointInterface.PropXml
                     // under "2.Cat".
                     object obj = GetValues(name, type, description, defaultvalue, i);
                     prop = GetProperty("Collection", subcategories[i] + "-" + cat, number + "." + category, string.Empty, obj);
-                    playerOption.Properties.Add(prop);
+                    table.Properties.Add(prop);
                 }
             }
 
-            return playerOption;
+            return table;
         }
 
         private object GetValues(string[] name, string[] type, string[] description, string[][] defaultvalue, int valueNum)
