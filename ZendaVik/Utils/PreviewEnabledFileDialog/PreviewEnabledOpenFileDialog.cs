@@ -831,7 +831,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
             this.previewMedia.Visible = false;
         }
 
-        private void MyOpenFileDialogControl_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
+        private void PreviewEnabledOpenFileDialog_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
         }
 
@@ -2201,7 +2201,7 @@ namespace ZendaVik.Utils.PreviewEnabledFileDialog
             this.Controls.Add(this.groupBox1);
             this.Name = "PreviewEnabledOpenFileDialog";
             this.Size = new System.Drawing.Size(270, 342);
-            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.MyOpenFileDialogControl_HelpRequested);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.PreviewEnabledOpenFileDialog_HelpRequested);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.previewFlash)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.previewMedia)).EndInit();
